@@ -1,0 +1,9 @@
+namespace WelroRix.Entities
+{
+    public enum TipoUsuario
+    {
+        Administradador,
+        Profesor,
+        Alumno
+    }
+}

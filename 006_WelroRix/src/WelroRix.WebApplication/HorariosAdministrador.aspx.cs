@@ -1,0 +1,137 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Web;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using WelroRix.WebApplication.ServiceWelroRix;
+using System.Data;
+
+namespace WelroRix.WebApplication
+{
+    public partial class GestionHorarios : System.Web.UI.Page
+    {
+        
+        private ServicioWelroRixClient serviceWelroRix = new ServicioWelroRixClient();
+        private DataTable table = new DataTable();
+
+        private static System.Collections.Generic.List<Horario> horarios;
+        
+       
+        protected void Page_Load(object sender, EventArgs e)
+        {
+            table.Columns.Add("Id");
+            table.Columns.Add("HoraInicio");
+            table.Columns.Add("HoraFin");
+            table.Columns.Add("DiaSemana");
+            table.Columns.Add("Aula");
+            GridViewGestionHorarios.DataKeyNames = new string[]{"Id"};
+            if (!IsPostBack)
+            {
+                //Llenamos la dropDownList con todos los Aula disponibles
+                var aulas = serviceWelroRix.ObtenerTodasAulas();
+                dlistAulas.DataSource = aulas;
+                dlistAulas.DataTextField = "Nombre";
+                dlistAulas.DataBind();
+                
+            }
+        }
+        //Añadimos Horario
+        protected void btnGestHorariosAñadir_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                Horario h = CrearHorario();
+                serviceWelroRix.AnadirHorario(h);
+                ClearFields();
+                Helpers.ShowMessage("Horario añadido correctamente!");
+            }
+            catch (System.ServiceModel.FaultException<WelroRixDataException> nadEx)
+            {
+                Helpers.ShowMessage(nadEx.Reason.ToString());
+            }
+        }
+        //Modificamos Horario
+        protected void btnModificarHorario_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                Horario horario = CrearHorario();
+                serviceWelroRix.ModificarHorario(horario.IdHorario, horario);
+                Helpers.ShowMessage("Horario modificado correctamente!");
+            }
+            catch (System.ServiceModel.FaultException<WelroRixDataException> nadEx)
+            {
+                Helpers.ShowMessage(nadEx.Reason.ToString());
+            }
+        }
+        //Eliminamos Horario
+        protected void btnEliminarHorario_Click(object sender, EventArgs e)
+        {
+            
+            try
+            {
+                
+                serviceWelroRix.EliminarHorario(horarios.Where(h => h.IdHorario.CompareTo(new Guid((string)GridViewGestionHorarios.SelectedValue)) == 0).First().IdHorario);
+                ClearFields();
+                Helpers.ShowMessage("Horario eliminado correctamente!");
+            }
+            catch (System.ServiceModel.FaultException<WelroRixDataException> nadEx)
+            {
+                Helpers.ShowMessage(nadEx.Reason.ToString());
+            }
+        }
+        protected void GridViewGestionHorarios_SelectedIndexChanged(object sender, EventArgs e)
+        {
+           
+
+            Horario horario = horarios.Where(h => h.IdHorario.CompareTo(new Guid((string)GridViewGestionHorarios.SelectedValue)) == 0).First();
+            txthoraInicio.Text = horario.HoraInicio.ToString();
+            txthoraFin.Text = horario.HoraFin.ToString();
+            txtDiaSemana.Text = horario.DiaSemana;
+            ListItem aulaItem = dlistAulas.Items.FindByText(horario.Aula.Nombre.ToString());
+            if (aulaItem != null)
+            {
+                dlistAulas.ClearSelection();
+                aulaItem.Selected = true;
+            }
+        }
+        //Buscar Horario
+        protected void btnBuscarHoraios_Click(object sender, EventArgs e)
+        {
+            TimeSpan horaInicio= txtBuscarInicioHorario.Text != string.Empty ? TimeSpan.Parse(txtBuscarInicioHorario.Text) : new TimeSpan();
+
+            horarios = serviceWelroRix.ObtenerHorarios(horaInicio, TxtBuscarDiaSemanaHorario.Text);
+
+            table.Clear();
+            foreach (var horario in horarios)
+                table.Rows.Add(horario.IdHorario, horario.HoraInicio, horario.HoraFin, horario.DiaSemana, horario.Aula.Nombre);
+
+            ClearFields();
+            GridViewGestionHorarios.DataSource = table;
+            GridViewGestionHorarios.DataBind();
+        }
+
+        private void ClearFields()
+        {
+            txthoraInicio.Text = string.Empty;
+            txthoraFin.Text = string.Empty;
+            txtDiaSemana.Text = string.Empty;
+        }
+        
+        private Horario CrearHorario()
+        {
+           return new Horario()
+            {
+                IdHorario = Guid.NewGuid(),
+                HoraInicio = TimeSpan.Parse(txthoraInicio.Text),
+                HoraFin = TimeSpan.Parse(txthoraFin.Text),
+                DiaSemana = txtDiaSemana.Text,
+                Aula = serviceWelroRix.ObtenerTodasAulas().First(x => x.Nombre == dlistAulas.SelectedValue)
+            };
+            
+        }
+
+
+    }
+}

@@ -1,0 +1,145 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Web;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using WelroRix.WebApplication.ServiceWelroRix;
+using System.Data;
+using System.ServiceModel;
+
+namespace WelroRix.WebApplication
+{
+    public partial class GestionCursos : System.Web.UI.Page
+    {
+        ServicioWelroRixClient serviceWelroRix = new ServicioWelroRixClient();
+        DataTable table = new DataTable();
+        static List<Curso> cursos;
+
+        protected void Page_Load(object sender, EventArgs e)
+        {
+            table.Columns.Add("Id");
+            table.Columns.Add("Nombre");
+            table.Columns.Add("Profesor");
+            table.Columns.Add("Aula");
+            table.Columns.Add("Horario");
+            table.Columns.Add("InicioCurso");
+            table.Columns.Add("FinCurso");
+            table.Columns.Add("Plazas");
+
+            GridViewCursos.DataKeyNames = new string[] { "Id" };
+
+            if (!IsPostBack)
+            {
+                var horarios = serviceWelroRix.ObtenerTodasHorarios();
+                this.dListHorariosCurso.DataSource = horarios.Select(obj =>
+                    new { Id = obj.IdHorario, Name = string.Format("{0} {1} ({2})", obj.DiaSemana, obj.HoraInicio, obj.Aula.Nombre) }).ToList();
+                this.dListHorariosCurso.DataValueField = "Id";
+                this.dListHorariosCurso.DataTextField = "Name";
+                this.dListHorariosCurso.DataBind();
+
+                var profesores = serviceWelroRix.ObtenerTodosUsuarios(TipoUsuario.Profesor);
+                this.dlistProfesores.DataSource = profesores.Select(obj =>
+                        new { Id = obj.NIF, Name = string.Format("{0} {1}", obj.Nombre, obj.Apellidos) }).ToList();
+                this.dlistProfesores.DataValueField = "Id";
+                this.dlistProfesores.DataTextField = "Name";
+                this.dlistProfesores.DataBind();
+            }
+        }
+
+        protected void GridViewCursos_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            var curso = cursos.Where(c => c.IdCurso.CompareTo(new Guid((String)GridViewCursos.SelectedValue)) == 0).First();
+            txtNumPlazasCurso.Text = curso.Plaza.ToString();
+            txtNombreCurso.Text = curso.Nombre;
+            txtInicioCurso.Text = curso.InicioCurso.ToString();
+            txtFinCurso.Text = curso.FinCurso.ToString();
+            txtDescripcionCurso.Text = curso.Descripcion;
+        }
+
+        protected void btnBuscar_Click(object sender, EventArgs e)
+        {
+            DateTime fechaCurso = txtBuscarInicioCurso.Text != string.Empty ? DateTime.Parse(txtBuscarInicioCurso.Text) : DateTime.Now;
+            int numPlazasCurso = txtBuscarNumeroPlazasCurso.Text != string.Empty ? Int32.Parse(txtBuscarNumeroPlazasCurso.Text) : 0;
+
+            cursos = serviceWelroRix.ObtenerCursos(txtBuscarNombreCurso.Text, fechaCurso, numPlazasCurso);
+            table.Clear();
+            foreach (var curso in cursos)
+                table.Rows.Add(curso.IdCurso, curso.Nombre, curso.Profesor.Nombre + " " + curso.Profesor.Apellidos, curso.Horario.Aula.Nombre,
+                    curso.Horario.DiaSemana, curso.InicioCurso.ToShortDateString(), curso.FinCurso.ToShortDateString(), curso.Plaza);
+
+            ClearFields();
+            this.GridViewCursos.DataSource = table;
+            this.GridViewCursos.DataBind();
+        }
+
+        protected void btnGestCursosAñadir_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                Curso curso = CrearCurso();
+                serviceWelroRix.AnadirCurso(curso);
+                ClearFields();
+                Helpers.ShowMessage("Curso añadido correctamente!");
+            }
+            catch (FaultException<WelroRixDataException> ex)
+            {
+                Helpers.ShowMessage(ex.Reason.ToString());
+            }
+        }
+
+        protected void btnModificarCurso_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                Curso curso = CrearCurso();
+                serviceWelroRix.ModificarCurso(curso.IdCurso, curso);
+                ClearFields();
+                Helpers.ShowMessage("Curso modificado correctamente!");
+            }
+            catch (FaultException<WelroRixDataException> ex)
+            {
+                Helpers.ShowMessage(ex.Reason.ToString());
+            }
+        }
+
+        protected void btnEliminarCurso_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                serviceWelroRix.EliminarCurso(cursos.Where(c => c.IdCurso.CompareTo(new Guid((String)GridViewCursos.SelectedValue)) == 0).First().IdCurso);
+                ClearFields();
+                Helpers.ShowMessage("Curso eliminado correctamente!");
+            }
+            catch (FaultException<WelroRixDataException> ex)
+            {
+                Helpers.ShowMessage(ex.Reason.ToString());
+            }
+        }
+
+        private void ClearFields()
+        {
+            txtDescripcionCurso.Text = string.Empty;
+            txtFinCurso.Text = string.Empty;
+            txtInicioCurso.Text = string.Empty;
+            txtNombreCurso.Text = string.Empty;
+            txtNumPlazasCurso.Text = string.Empty;
+        }
+
+        private Curso CrearCurso()
+        {
+            Curso curso = new Curso()
+            {
+                IdCurso = Guid.NewGuid(),
+                Nombre = this.txtNombreCurso.Text,
+                InicioCurso = DateTime.Parse(this.txtInicioCurso.Text),
+                FinCurso = DateTime.Parse(this.txtFinCurso.Text),
+                Plaza = Int32.Parse(this.txtNumPlazasCurso.Text),
+                Descripcion = this.txtDescripcionCurso.Text,
+                Profesor = serviceWelroRix.ObtenerUsuarioPorId(this.dlistProfesores.SelectedValue),
+                Horario = serviceWelroRix.ObtenerHorarioPorId(new Guid(this.dListHorariosCurso.SelectedValue))
+            };
+            return curso;
+        }
+    }
+}
