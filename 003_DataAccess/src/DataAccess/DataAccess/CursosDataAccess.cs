@@ -31,7 +31,7 @@ namespace WelroRix.DataAccess
 
             SqlCommand cmd = new SqlCommand(consulta, conn);
             cmd.Parameters.AddWithValue("@nombre", "%" + nombre + "%");
-            cmd.Parameters.AddWithValue("@inicio", "%" + inicio.ToString("dd/MM/YYYY") + "%");
+            cmd.Parameters.AddWithValue("@inicio", "%" + inicio.ToString("dd/MM/yyyy") + "%");
             cmd.Parameters.AddWithValue("@plazas", plazas);
             SqlDataReader reader = cmd.ExecuteReader();
 
