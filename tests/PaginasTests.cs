@@ -1,0 +1,209 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using WelroRix.WebApplication.ServiceWelroRix;
+using Xunit;
+
+namespace WelroRix.Tests
+{
+    // The site's pages over HTTP, against the service and site started by start.sh.
+    public class PaginasTests : IClassFixture<DatosSitio>
+    {
+        private readonly Navegador navegador = new Navegador();
+        private readonly DatosSitio datos;
+
+        public PaginasTests(DatosSitio datos)
+        {
+            this.datos = datos;
+        }
+
+        private static Dictionary<string, string> Campos(params string[] pares)
+        {
+            var campos = new Dictionary<string, string>();
+            for (int i = 0; i < pares.Length; i += 2)
+                campos[pares[i]] = pares[i + 1];
+            return campos;
+        }
+
+        private void Seleccionar(string grid, string texto)
+        {
+            navegador.Enviar(grid, null, "Select$" + navegador.Fila(grid, texto));
+        }
+
+        [Fact]
+        public void Login_CadaUnoVeSuMenuYUnPasswordMaloNoEntra()
+        {
+            navegador.Entrar("admin", "otra");
+            Assert.Contains("Usuario o password incorrecto", navegador.Html);
+            Assert.DoesNotContain("GestionCursos.aspx", navegador.Html);
+
+            navegador.Entrar("admin", "admin");
+            Assert.Contains("Administrador WelroRix", navegador.Html);
+            Assert.Contains("GestionUsuario.aspx", navegador.Html);
+            Assert.Contains("ConsultaListados.aspx", navegador.Html);
+            navegador.Enviar("btnCerrarSesion");
+            Assert.DoesNotContain("GestionCursos.aspx", navegador.Html);
+
+            navegador.Entrar(datos.Profesor.Login, "pw");
+            Assert.Contains("EvaluarAlumno.aspx", navegador.Html);
+            Assert.DoesNotContain("GestionCursos.aspx", navegador.Html);
+            navegador.Enviar("btnCerrarSesion");
+
+            navegador.Entrar(datos.Alumno.Login, "pw");
+            Assert.Contains("ConsultarNotasAlumno.aspx", navegador.Html);
+            Assert.DoesNotContain("EvaluarAlumno.aspx", navegador.Html);
+        }
+
+        [Fact]
+        public void ModificarPassword_CambiaElPasswordConElActual()
+        {
+            navegador.Entrar(datos.AlumnoSinMatricula.Login, "pw");
+            navegador.Abrir("Account/ModificarPassword.aspx");
+            Assert.Equal(datos.AlumnoSinMatricula.Login, navegador.Valor("txtLogin"));
+            navegador.Enviar("btnAceptarCambioPass", Campos("txtPassActual", "pw", "txtNewPass", "nueva", "txtRepNewPass", "nueva"));
+
+            Assert.True(datos.Servicio.ValidarUsuario(datos.AlumnoSinMatricula.Login, "nueva").EsUsuarioValido);
+            datos.Servicio.CambiarPasswordUsuario(datos.AlumnoSinMatricula.NIF, "pw", "nueva");
+        }
+
+        [Fact]
+        public void GestionHorarios_AnadirSeleccionarModificarEliminar()
+        {
+            string dia = "Jueves" + datos.Sufijo;
+            navegador.Entrar("admin", "admin");
+            navegador.Abrir("Gestion/GestionHorarios.aspx");
+            navegador.Enviar("btnGestHorariosAñadir", Campos("dlistAulas", datos.Aula.Nombre, "txthoraInicio", "16:00", "txthoraFin", "18:00", "txtDiaSemana", dia));
+            Assert.Contains("Horario añadido correctamente", navegador.Html);
+
+            navegador.Enviar("btnBuscarHoraios", Campos("TxtBuscarDiaSemanaHorario", dia));
+            Seleccionar("GridViewGestionHorarios", dia);
+            Assert.Equal("16:00:00", navegador.Valor("txthoraInicio"));
+            navegador.Enviar("btnModificarHorario", Campos("txthoraInicio", "17:00"));
+            Assert.Contains("Horario modificado correctamente", navegador.Html);
+
+            navegador.Enviar("btnBuscarHoraios", Campos("TxtBuscarDiaSemanaHorario", dia));
+            Assert.Contains("17:00:00", navegador.Html);
+            Assert.DoesNotContain("16:00:00", navegador.Html);
+            Seleccionar("GridViewGestionHorarios", dia);
+            navegador.Enviar("btnEliminarHorario");
+            Assert.Contains("Horario eliminado correctamente", navegador.Html);
+            Assert.Empty(datos.Servicio.ObtenerHorarios(new TimeSpan(1, 2, 3), dia));
+        }
+
+        [Fact]
+        public void GestionCursos_AnadirSeleccionarModificarEliminar()
+        {
+            string nombre = "Quimica" + datos.Sufijo;
+            navegador.Entrar("admin", "admin");
+            navegador.Abrir("Gestion/GestionCursos.aspx");
+            navegador.Enviar("btnGestCursosAñadir", Campos("txtNombreCurso", nombre, "txtInicioCurso", "01/10/2026", "txtFinCurso", "30/06/2027",
+                "txtNumPlazasCurso", "20", "txtDescripcionCurso", "Laboratorio", "dlistProfesores", datos.Profesor.NIF,
+                "dListHorariosCurso", datos.Horario.IdHorario.ToString()));
+            Assert.Contains("Curso añadido correctamente", navegador.Html);
+
+            navegador.Enviar("btnBuscar", Campos("txtBuscarNombreCurso", nombre));
+            Assert.Contains("01/10/2026", navegador.Html);
+            Seleccionar("GridViewCursos", nombre);
+            Assert.Equal("20", navegador.Valor("txtNumPlazasCurso"));
+            navegador.Enviar("btnModificarCurso", Campos("txtNumPlazasCurso", "35"));
+            Assert.Contains("Curso modificado correctamente", navegador.Html);
+
+            navegador.Enviar("btnBuscar", Campos("txtBuscarNombreCurso", nombre));
+            Seleccionar("GridViewCursos", nombre);
+            Assert.Equal("35", navegador.Valor("txtNumPlazasCurso"));
+            navegador.Enviar("btnEliminarCurso");
+            Assert.Contains("Curso eliminado correctamente", navegador.Html);
+            Assert.DoesNotContain(datos.Servicio.ObtenerTodosCursos(), c => c.Nombre == nombre);
+        }
+
+        [Fact]
+        public void GestionMatriculas_AnadirSeleccionarModificarEliminar()
+        {
+            string alumno = datos.AlumnoSinMatricula.Nombre;
+            navegador.Entrar("admin", "admin");
+            navegador.Abrir("Gestion/GestionMatriculas.aspx");
+            var campos = Campos("dListAlumnoMatricula", datos.AlumnoSinMatricula.NIF);
+            navegador.Marcar(campos, datos.Curso.Nombre);
+            navegador.Enviar("btnGestMatriculasAñadir", campos);
+            Assert.Contains("Matricula añadida correctamente", navegador.Html);
+
+            navegador.Enviar("btnBuscarMatriculas", Campos("txtBuscarAlumnoMatricula", alumno));
+            Seleccionar("GridViewGestionMatriculas", alumno);
+            Assert.True(navegador.Marcada(datos.Curso.Nombre));
+            Assert.False(navegador.Marcada(datos.OtroCurso.Nombre));
+            campos = new Dictionary<string, string>();
+            navegador.Marcar(campos, datos.OtroCurso.Nombre);
+            navegador.Enviar("btnModificarMatricula", campos);
+            Assert.Contains("modificada correctamente", navegador.Html);
+
+            navegador.Enviar("btnBuscarMatriculas", Campos("txtBuscarAlumnoMatricula", alumno));
+            Assert.Single(datos.Servicio.ObtenerMatriculas(alumno));
+            Assert.Equal(2, datos.Servicio.ObtenerMatriculasPorNIF(datos.AlumnoSinMatricula.NIF).Cursos.Count);
+            Seleccionar("GridViewGestionMatriculas", alumno);
+            navegador.Enviar("btnEliminarMatricula");
+            Assert.Contains("eliminada correctamente", navegador.Html);
+            Assert.Empty(datos.Servicio.ObtenerMatriculas(alumno));
+        }
+
+        [Fact]
+        public void EvaluarAlumno_ElProfesorPoneModificaYQuitaUnaNota()
+        {
+            navegador.Entrar(datos.Profesor.Login, "pw");
+            navegador.Abrir("Gestion/EvaluarAlumno.aspx");
+            navegador.Enviar("dAlumnosNotas", Campos("dAlumnosNotas", datos.Alumno.NIF), "");
+            string curso = navegador.Opcion("dNombreCurso", datos.Curso.Nombre);
+            var nota = Campos("dAlumnosNotas", datos.Alumno.NIF, "dNombreCurso", curso, "txtNota", "6", "txtFecha", "02/12/2026", "txtEvaluacionFinal", "Aprobado");
+            navegador.Enviar("btnevallumnoAñadir", nota);
+            Assert.Contains("Nota añadida correctamente", navegador.Html);
+
+            var busqueda = Campos("txtBuscarAlumnoNota", datos.Alumno.Nombre, "dListCursoBusqueda", curso);
+            navegador.Enviar("btnBuscarNotas", busqueda);
+            Seleccionar("GridViewEvaluarAlumno", "Aprobado");
+            Assert.Equal("6", navegador.Valor("txtNota"));
+            nota["txtNota"] = "8";
+            navegador.Enviar("btnModificarNota", nota);
+            Assert.Contains("Nota modificada correctamente", navegador.Html);
+
+            navegador.Enviar("btnBuscarNotas", busqueda);
+            Seleccionar("GridViewEvaluarAlumno", "Aprobado");
+            Assert.Equal("8", navegador.Valor("txtNota"));
+            navegador.Enviar("btnEliminarNota");
+            Assert.Contains("Nota eliminada correctamente", navegador.Html);
+            Assert.Empty(datos.Servicio.ListadoNotas(datos.Curso.IdCurso));
+        }
+
+        [Fact]
+        public void ConsultasDelAlumno_MuestranSuHorarioYSusNotas()
+        {
+            var nota = new Nota { IdNota = Guid.NewGuid(), Fecha = DateTime.Today, NotaPuntuada = 7, Revision = "Notable" + datos.Sufijo, Alumno = datos.Alumno, Curso = datos.Curso };
+            datos.Servicio.AnadirNota(nota);
+            navegador.Entrar(datos.Alumno.Login, "pw");
+
+            navegador.Abrir("Consultas/ConsultaHorarios.aspx");
+            navegador.Enviar("btnBuscarHorarios", Campos("cmbCurso", navegador.Opcion("cmbCurso", datos.Curso.Nombre)));
+            Assert.Contains(datos.Aula.Nombre, navegador.Html);
+            Assert.Contains(datos.Horario.DiaSemana, navegador.Html);
+
+            navegador.Abrir("Consultas/ConsultarNotasAlumno.aspx");
+            navegador.Enviar("btnBuscar", Campos("cmbCursos", navegador.Opcion("cmbCursos", datos.Curso.Nombre)));
+            Assert.Contains(nota.Revision, navegador.Html);
+            datos.Servicio.EliminarNota(nota.IdNota);
+        }
+
+        [Fact]
+        public void ConsultaListados_MuestraAlumnosCursosYMatriculas()
+        {
+            navegador.Entrar("admin", "admin");
+            navegador.Abrir("Consultas/ConsultaListados.aspx");
+            navegador.Enviar("btnConsularListados", Campos("Listados", "rdbAlumno"));
+            Assert.Contains(datos.Alumno.Email, navegador.Html);
+            Assert.DoesNotContain(datos.Profesor.Email, navegador.Html);
+
+            navegador.Enviar("btnConsularListados", Campos("Listados", "rdbCurso"));
+            Assert.Contains(datos.OtroCurso.Nombre, navegador.Html);
+
+            navegador.Enviar("btnConsularListados", Campos("Listados", "rdbMatricula"));
+            Assert.Contains(datos.Matricula.IdMatricula.ToString(), navegador.Html);
+        }
+    }
+}
