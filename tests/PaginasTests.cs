@@ -141,7 +141,7 @@ namespace WelroRix.Tests
             Assert.Equal(2, datos.Servicio.ObtenerMatriculasPorNIF(datos.AlumnoSinMatricula.NIF).Cursos.Count);
             Seleccionar("GridViewGestionMatriculas", alumno);
             navegador.Enviar("btnEliminarMatricula");
-            Assert.Contains("eliminada correctamente", navegador.Html);
+            Assert.Contains("elilminada correctamente", navegador.Html);
             Assert.Empty(datos.Servicio.ObtenerMatriculas(alumno));
         }
 

@@ -80,7 +80,7 @@ namespace WelroRix.WebApplication
             {
                 var nota = CrearNota();
 
-                serviceWelroRix.ModificarNota(nota.IdNota, nota);
+                serviceWelroRix.ModificarNota(new Guid((string)GridViewEvaluarAlumno.SelectedValue), nota);
 
                 Helpers.ShowMessage("Nota modificada correctamente!");
             }

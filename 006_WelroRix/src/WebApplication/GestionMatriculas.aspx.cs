@@ -58,7 +58,7 @@ namespace WelroRix.WebApplication
             try
             {
                 var matricula = CrearMatricula();
-                serviceWelroRix.ModificarMatricula(matricula.IdMatricula, matricula);
+                serviceWelroRix.ModificarMatricula(new Guid((String)GridViewGestionMatriculas.SelectedValue), matricula);
                 Helpers.ShowMessage("Matrícula modificada correctamente!");
             }
             catch (FaultException<WelroRixDataException> ex)

@@ -57,7 +57,7 @@ namespace WelroRix.WebApplication
             try
             {
                 Horario horario = CrearHorario();
-                serviceWelroRix.ModificarHorario(horario.IdHorario, horario);
+                serviceWelroRix.ModificarHorario(new Guid((string)GridViewGestionHorarios.SelectedValue), horario);
                 Helpers.ShowMessage("Horario modificado correctamente!");
             }
             catch (System.ServiceModel.FaultException<WelroRixDataException> nadEx)

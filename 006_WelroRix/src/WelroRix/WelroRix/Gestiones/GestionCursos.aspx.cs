@@ -93,7 +93,7 @@ namespace WelroRix.WebApplication
             try
             {
                 Curso curso = CrearCurso();
-                serviceWelroRix.ModificarCurso(curso.IdCurso, curso);
+                serviceWelroRix.ModificarCurso(new Guid((String)GridViewCursos.SelectedValue), curso);
                 ClearFields();
                 Helpers.ShowMessage("Curso modificado correctamente!");
             }
