@@ -67,6 +67,60 @@ namespace WelroRix.Tests
         }
 
         [Fact]
+        public void GestionAulas_AnadirBuscarModificarEliminar()
+        {
+            string nombre = "Taller" + datos.Sufijo;
+            navegador.Entrar("admin", "admin");
+            navegador.Abrir("Gestion/GestionAulas.aspx");
+            navegador.Enviar("btnGestAulasAñadir", Campos("txtNombreAula", nombre, "txtCapacidadAula", "12", "txtLocalizacionAula", "Sotano"));
+            Assert.Contains("Aula añadida correctamente", navegador.Html);
+
+            navegador.Enviar("btnBuscarAulas", Campos("txtBuscarNombreAula", nombre));
+            Seleccionar("GridViewGestionAulas", nombre);
+            Assert.Equal("Sotano", navegador.Valor("txtLocalizacionAula"));
+            navegador.Enviar("btnModificarAula", Campos("txtCapacidadAula", "16"));
+            Assert.Contains("Aula modificada correctamente", navegador.Html);
+
+            navegador.Enviar("btnBuscarAulas", Campos("txtBuscarNombreAula", nombre));
+            Seleccionar("GridViewGestionAulas", nombre);
+            Assert.Equal("16", navegador.Valor("txtCapacidadAula"));
+            navegador.Enviar("btnEliminarAula");
+            Assert.Contains("Aula eliminada correctamente", navegador.Html);
+            Assert.DoesNotContain(datos.Servicio.ObtenerTodasAulas(), a => a.Nombre == nombre);
+        }
+
+        [Fact]
+        public void GestionUsuario_AnadirBuscarModificarEliminarYUnNifRepetido()
+        {
+            string nif = datos.Sufijo + "Z";
+            var usuario = Campos("txtNIF", nif, "txtNombre", "Zoe" + datos.Sufijo, "txtApellidos", "Ruiz", "txtDomicilio", "Calle 2",
+                "txtPoblacion", "Cadiz", "txtProvincia", "Cadiz", "txtTelefono", "611111111", "txtEmail", "zoe@welrorix.es",
+                "txtLogin", "zoe" + datos.Sufijo, "txtPassword", "pz", "txtFechaInicio", "15/09/2026", "dListTipoUsuario", "Profesor",
+                "txtTitulacion", "Ingeniera");
+            navegador.Entrar("admin", "admin");
+            navegador.Abrir("Gestion/GestionUsuario.aspx");
+            navegador.Enviar("btnGestUsuariosAñadir", usuario);
+            Assert.Contains("Usuario añadido correctamente", navegador.Html);
+            navegador.Enviar("btnGestUsuariosAñadir", usuario);
+            Assert.Contains("alert('The server was unable to process the request", navegador.Html);
+
+            var busqueda = Campos("txtBuscarNifUsuario", nif, "dListBuscarTipoUsuario", "Profesor");
+            navegador.Enviar("btnBuscarUsuarios", busqueda);
+            Seleccionar("GridViewGestionUsuarios", nif);
+            Assert.Equal("Ingeniera", navegador.Valor("txtTitulacion"));
+            navegador.Enviar("btnModificarUsuario", Campos("txtTitulacion", "Doctora"));
+            Assert.Contains("Usuario modificado correctamente", navegador.Html);
+            Assert.True(datos.Servicio.ValidarUsuario("zoe" + datos.Sufijo, "pz").EsUsuarioValido);
+
+            navegador.Enviar("btnBuscarUsuarios", busqueda);
+            Seleccionar("GridViewGestionUsuarios", nif);
+            Assert.Equal("Doctora", navegador.Valor("txtTitulacion"));
+            navegador.Enviar("btnEliminarUsuario");
+            Assert.Contains("Usuario eliminado correctamente", navegador.Html);
+            Assert.Null(datos.Servicio.ObtenerUsuarioPorId(nif));
+        }
+
+        [Fact]
         public void GestionHorarios_AnadirSeleccionarModificarEliminar()
         {
             string dia = "Jueves" + datos.Sufijo;

@@ -1,0 +1,114 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Web;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using WelroRix.WebApplication.ServiceWelroRix;
+using System.Data;
+using System.ServiceModel;
+
+namespace WelroRix.WebApplication
+{
+    public partial class GestionAulas : System.Web.UI.Page
+    {
+        private ServicioWelroRixClient serviceWelroRix = new ServicioWelroRixClient();
+        private DataTable table = new DataTable();
+
+        private static List<Aula> aulas;
+
+        protected void Page_Load(object sender, EventArgs e)
+        {
+            table.Columns.Add("Id");
+            table.Columns.Add("Nombre");
+            table.Columns.Add("Capacidad");
+            table.Columns.Add("Localizacion");
+            GridViewGestionAulas.DataKeyNames = new string[] { "Id" };
+        }
+        //Añadimos Aula
+        protected void btnGestAulasAñadir_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                Aula aula = CrearAula();
+                serviceWelroRix.AnadirAula(aula);
+                ClearFields();
+                Helpers.ShowMessage("Aula añadida correctamente!");
+            }
+            catch (FaultException<WelroRixDataException> ex)
+            {
+                Helpers.ShowMessage(ex.Reason.ToString());
+            }
+        }
+        //Modificamos Aula
+        protected void btnModificarAula_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                Aula aula = CrearAula();
+                serviceWelroRix.ModificarAula(new Guid((string)GridViewGestionAulas.SelectedValue), aula);
+                ClearFields();
+                Helpers.ShowMessage("Aula modificada correctamente!");
+            }
+            catch (FaultException<WelroRixDataException> ex)
+            {
+                Helpers.ShowMessage(ex.Reason.ToString());
+            }
+        }
+        //Eliminamos Aula
+        protected void btnEliminarAula_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                serviceWelroRix.EliminarAula(new Guid((string)GridViewGestionAulas.SelectedValue));
+                ClearFields();
+                Helpers.ShowMessage("Aula eliminada correctamente!");
+            }
+            catch (FaultException<WelroRixDataException> ex)
+            {
+                Helpers.ShowMessage(ex.Reason.ToString());
+            }
+        }
+
+        protected void GridViewGestionAulas_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            Aula aula = aulas.Where(a => a.IdAula.CompareTo(new Guid((string)GridViewGestionAulas.SelectedValue)) == 0).First();
+            txtNombreAula.Text = aula.Nombre;
+            txtCapacidadAula.Text = aula.Capacidad.ToString();
+            txtLocalizacionAula.Text = aula.Localizacion;
+        }
+        //Buscar Aula
+        protected void btnBuscarAulas_Click(object sender, EventArgs e)
+        {
+            int capacidad = txtBuscarCapacidadAula.Text != string.Empty ? Int32.Parse(txtBuscarCapacidadAula.Text) : 0;
+
+            aulas = serviceWelroRix.ObtenerAulas(txtBuscarNombreAula.Text, capacidad, txtBuscarLocalizacionAula.Text);
+
+            table.Clear();
+            foreach (var aula in aulas)
+                table.Rows.Add(aula.IdAula, aula.Nombre, aula.Capacidad, aula.Localizacion);
+
+            ClearFields();
+            GridViewGestionAulas.DataSource = table;
+            GridViewGestionAulas.DataBind();
+        }
+
+        private void ClearFields()
+        {
+            txtNombreAula.Text = string.Empty;
+            txtCapacidadAula.Text = string.Empty;
+            txtLocalizacionAula.Text = string.Empty;
+        }
+
+        private Aula CrearAula()
+        {
+            return new Aula()
+            {
+                IdAula = Guid.NewGuid(),
+                Nombre = txtNombreAula.Text,
+                Capacidad = Int32.Parse(txtCapacidadAula.Text),
+                Localizacion = txtLocalizacionAula.Text
+            };
+        }
+    }
+}
