@@ -5,4 +5,5 @@ set -euo pipefail
 cd "$(dirname "$0")"
 trap './start.sh stop' EXIT
 ./start.sh
-mono "${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" tests/bin/Debug/WelroRix.Tests.dll
+PACKAGES=$(dotnet nuget locals global-packages --list | sed 's/^global-packages: //')
+mono "$PACKAGES/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" tests/bin/Debug/WelroRix.Tests.dll
