@@ -1,6 +1,6 @@
 // STAND-IN for SQL Server and its client, System.Data.SqlClient, which can't be had here.
 // Only what WelroRix.DataAccess calls: SqlConnection, SqlCommand, Parameters.AddWithValue,
-// ExecuteReader/ExecuteNonQuery/ExecuteScalar and SqlDataReader. The SQL goes as written to a
+// ExecuteReader/ExecuteNonQuery and SqlDataReader. The SQL goes as written to a
 // SQLite file through Mono.Data.Sqlite; values come back with the CLR types that SQL Server gives
 // for the schema's column types (uniqueidentifier, time, datetime, int, nvarchar; NULL as DBNull).
 // Dates are day-first, as the database's are. "|DataDirectory|" in the connection string is the
@@ -61,7 +61,7 @@ namespace System.Data.SqlClient
         }
     }
 
-    public class SqlCommand : IDisposable
+    public class SqlCommand
     {
         private readonly SqliteCommand comando;
 
@@ -81,17 +81,6 @@ namespace System.Data.SqlClient
         public int ExecuteNonQuery()
         {
             return comando.ExecuteNonQuery();
-        }
-
-        public object ExecuteScalar()
-        {
-            using (SqlDataReader reader = ExecuteReader())
-                return reader.Read() ? reader[0] : null;
-        }
-
-        public void Dispose()
-        {
-            comando.Dispose();
         }
     }
 
@@ -140,11 +129,6 @@ namespace System.Data.SqlClient
                     return reader.GetString(i);
                 return reader.GetValue(i);
             }
-        }
-
-        public void Close()
-        {
-            reader.Close();
         }
 
         public void Dispose()

@@ -42,7 +42,6 @@ namespace WelroRix.DataAccess
 
         public List<Persona> ObtenerTodos(TipoUsuario tipousuario)
         {
-            List<Persona> listaPersonas = new List<Persona>();
             string strQuery = string.Empty;
 
             switch ((TipoNivelUsuario)tipousuario)
