@@ -18,6 +18,7 @@ stop() {
     for pidfile in "$RUN"/*.pid; do
         [ -f "$pidfile" ] || continue
         kill "$(cat "$pidfile")" 2>/dev/null || true
+        timeout 30 tail --pid="$(cat "$pidfile")" -f /dev/null || true  # its ports are free again
         rm -f "$pidfile"
     done
 }

@@ -18,7 +18,10 @@ namespace System.Data.SqlClient
         public SqlConnection(string connectionString)
         {
             string carpeta = AppDomain.CurrentDomain.GetData("DataDirectory") as string ?? AppDomain.CurrentDomain.BaseDirectory;
-            Conexion = new SqliteConnection(connectionString.Replace("|DataDirectory|", carpeta.TrimEnd('/') + "/"));
+            // The data access uses no transactions. Mono.Data.Sqlite would enlist the connection in an ambient
+            // System.Transactions transaction, and one seen under Mono's service host is never completed:
+            // the connection then kept its write lock and every later write waited on it.
+            Conexion = new SqliteConnection(connectionString.Replace("|DataDirectory|", carpeta.TrimEnd('/') + "/") + ";Enlist=False");
         }
 
         public void Open()
