@@ -76,6 +76,6 @@ CREATE TABLE Nota (
     Curso_IdCurso uniqueidentifier NOT NULL REFERENCES Curso (IdCurso)
 );
 
--- Un administrador para poder entrar: login admin, password admin
-INSERT INTO Persona VALUES ('00000000A', 'Administrador', 'WelroRix', '-', '-', '-', '-', NULL, 'admin', 'admin', '01/09/2026', NULL);
+-- Un administrador para poder entrar: login admin, password admin (guardado cifrado, "sal:hash" PBKDF2)
+INSERT INTO Persona VALUES ('00000000A', 'Administrador', 'WelroRix', '-', '-', '-', '-', NULL, 'admin', 'R9hheJH/w1k=:8DqpLLyK/yJz4YkOvSMQuD/sxCo=', '01/09/2026', NULL);
 INSERT INTO Persona_Administrador VALUES ('00000000A');

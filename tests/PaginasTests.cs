@@ -57,6 +57,8 @@ namespace WelroRix.Tests
         [Fact]
         public void ModificarPassword_CambiaElPasswordConElActual()
         {
+            navegador.Abrir("Account/ModificarPassword.aspx");
+            Assert.Contains("btnIngresar", navegador.Html);
             navegador.Entrar(datos.AlumnoSinMatricula.Login, "pw");
             navegador.Abrir("Account/ModificarPassword.aspx");
             Assert.Equal(datos.AlumnoSinMatricula.Login, navegador.Valor("txtLogin"));
@@ -72,6 +74,10 @@ namespace WelroRix.Tests
             string nombre = "Taller" + datos.Sufijo;
             navegador.Entrar("admin", "admin");
             navegador.Abrir("Gestion/GestionAulas.aspx");
+            navegador.Enviar("btnEliminarAula");
+            Assert.Contains("Busque y seleccione", navegador.Html);
+            navegador.Enviar("btnGestAulasAñadir", Campos("txtNombreAula", nombre, "txtCapacidadAula", "", "txtLocalizacionAula", "Sotano"));
+            Assert.Contains("Datos no válidos", navegador.Html);
             navegador.Enviar("btnGestAulasAñadir", Campos("txtNombreAula", nombre, "txtCapacidadAula", "12", "txtLocalizacionAula", "Sotano"));
             Assert.Contains("Aula añadida correctamente", navegador.Html);
 
@@ -129,7 +135,9 @@ namespace WelroRix.Tests
             navegador.Enviar("btnGestHorariosAñadir", Campos("dlistAulas", datos.Aula.Nombre, "txthoraInicio", "16:00", "txthoraFin", "18:00", "txtDiaSemana", dia));
             Assert.Contains("Horario añadido correctamente", navegador.Html);
 
-            navegador.Enviar("btnBuscarHoraios", Campos("TxtBuscarDiaSemanaHorario", dia));
+            navegador.Enviar("btnBuscarHoraios", Campos("txtBuscarInicioHorario", "tarde"));
+            Assert.Contains("Datos no válidos", navegador.Html);
+            navegador.Enviar("btnBuscarHoraios", Campos("txtBuscarInicioHorario", "", "TxtBuscarDiaSemanaHorario", dia));
             Seleccionar("GridViewGestionHorarios", dia);
             Assert.Equal("16:00:00", navegador.Valor("txthoraInicio"));
             navegador.Enviar("btnModificarHorario", Campos("txthoraInicio", "17:00"));
@@ -157,6 +165,10 @@ namespace WelroRix.Tests
 
             navegador.Enviar("btnBuscar", Campos("txtBuscarNombreCurso", nombre));
             Assert.Contains("01/10/2026", navegador.Html);
+            var otroAdministrador = new Navegador();
+            otroAdministrador.Entrar("admin", "admin");
+            otroAdministrador.Abrir("Gestion/GestionCursos.aspx");
+            otroAdministrador.Enviar("btnBuscar", Campos("txtBuscarNombreCurso", "zzz"));
             Seleccionar("GridViewCursos", nombre);
             Assert.Equal("20", navegador.Valor("txtNumPlazasCurso"));
             navegador.Enviar("btnModificarCurso", Campos("txtNumPlazasCurso", "35"));

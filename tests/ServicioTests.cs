@@ -76,6 +76,7 @@ namespace WelroRix.Tests
             Assert.Equal("00000000A", admin.NIF);
 
             NuevaPersona("22222222A", TipoUsuario.Alumno);
+            Assert.NotEqual("pw22222222A", servicio.ObtenerUsuarioPorId("22222222A").Password);
             var alumno = servicio.ValidarUsuario("login22222222A", "pw22222222A");
             Assert.Equal(TipoUsuario.Alumno, alumno.TipoUsuario);
             Assert.Equal("Nombre22222222A Apellidos", alumno.NombreUsuario);
@@ -113,7 +114,9 @@ namespace WelroRix.Tests
 
             alumno.Nombre = "Lucia";
             alumno.EstudiosPrevios = "Grado medio";
+            alumno.Password = "nueva";
             servicio.ModificarUsuario("22222222A", alumno);
+            Assert.True(servicio.ValidarUsuario("login22222222A", "nueva").EsUsuarioValido);
             var modificado = servicio.ObtenerUsuarioPorId("22222222A");
             Assert.Equal("Lucia", modificado.Nombre);
             Assert.Equal("Grado medio", modificado.EstudiosPrevios);

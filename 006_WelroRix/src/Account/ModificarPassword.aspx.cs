@@ -13,6 +13,11 @@ namespace WelroRix.WebApplication
         protected void Page_Load(object sender, EventArgs e)
         {
             var cred = Session["Credenciales"] as TipoCredenciales;
+            if (cred == null)
+            {
+                Response.Redirect(@"~\Account\Login.aspx");
+                return;
+            }
 
             txtLogin.Text = cred.Login;            
         }
@@ -40,5 +45,9 @@ namespace WelroRix.WebApplication
             txtRepNewPass.Text = string.Empty;
         }
 
+        protected void Page_Unload(object sender, EventArgs e)
+        {
+            Helpers.CerrarCliente(serviceWelroRix);
+        }
     }
 }

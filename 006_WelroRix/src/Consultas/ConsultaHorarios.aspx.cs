@@ -55,5 +55,10 @@ namespace WelroRix.WebApplication.Consultas
             GridViewConsultarHorarios.DataSource = table;
             GridViewConsultarHorarios.DataBind();
         }
+
+        protected void Page_Unload(object sender, EventArgs e)
+        {
+            Helpers.CerrarCliente(serviceWelroRix);
+        }
     }
 }

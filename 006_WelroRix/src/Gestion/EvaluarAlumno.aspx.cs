@@ -12,7 +12,8 @@ namespace WelroRix.WebApplication
     public partial class EvaluarAlumno : System.Web.UI.Page
     {
 
-        private static List<Nota> notas;
+        // La última búsqueda, en la sesión de quien la hizo
+        private List<Nota> notas { get { return Session["notas"] as List<Nota>; } set { Session["notas"] = value; } }
         private ServicioWelroRixClient serviceWelroRix = new ServicioWelroRixClient();
         private DataTable table = new DataTable();
 
@@ -60,6 +61,7 @@ namespace WelroRix.WebApplication
 
         protected void btnEliminarNota_Click(object sender, EventArgs e)
         {
+            if (!Helpers.HaySeleccion(GridViewEvaluarAlumno, notas)) return;
             try
             {
                 serviceWelroRix.EliminarNota(notas.Where(n => n.IdNota.CompareTo(new Guid((string)GridViewEvaluarAlumno.SelectedValue)) == 0).First().IdNota);
@@ -76,6 +78,7 @@ namespace WelroRix.WebApplication
 
         protected void btnModificarNota_Click(object sender, EventArgs e)
         {
+            if (!Helpers.HaySeleccion(GridViewEvaluarAlumno, notas)) return;
             try
             {
                 var nota = CrearNota();
@@ -87,6 +90,10 @@ namespace WelroRix.WebApplication
             catch (System.ServiceModel.FaultException<WelroRixDataException> fe)
             {
                 Helpers.ShowMessage(fe.Reason.ToString());
+            }
+            catch (FormatException fe)
+            {
+                Helpers.ShowMessage("Datos no válidos - " + fe.Message);
             }
         }
 
@@ -105,18 +112,30 @@ namespace WelroRix.WebApplication
             {
                 Helpers.ShowMessage(fe.Reason.ToString());
             }
+            catch (FormatException fe)
+            {
+                Helpers.ShowMessage("Datos no válidos - " + fe.Message);
+            }
 
         }
 
         protected void btnBuscarNotas_Click(object sender, EventArgs e)
         {
-            // Seteo un valor por defecto por si no ingresa ninguna fecha,
-            // en ese caso del dia actual
-            var date = txtBuscarFechaNota.Text != string.Empty ? DateTime.Parse(txtBuscarFechaNota.Text) : DateTime.Now;
+            try
+            {
+                // Seteo un valor por defecto por si no ingresa ninguna fecha,
+                // en ese caso del dia actual
+                var date = txtBuscarFechaNota.Text != string.Empty ? DateTime.Parse(txtBuscarFechaNota.Text) : DateTime.Now;
 
-            var curso = serviceWelroRix.ObtenerCurso(new Guid(dListCursoBusqueda.SelectedValue));
-            
-            notas = serviceWelroRix.ObtenerNotas(txtBuscarAlumnoNota.Text, curso, date);
+                var curso = serviceWelroRix.ObtenerCurso(new Guid(dListCursoBusqueda.SelectedValue));
+
+                notas = serviceWelroRix.ObtenerNotas(txtBuscarAlumnoNota.Text, curso, date);
+            }
+            catch (FormatException fe)
+            {
+                Helpers.ShowMessage("Datos no válidos - " + fe.Message);
+                return;
+            }
 
             // Cargando tabla con los datos
             table.Clear();
@@ -132,6 +151,7 @@ namespace WelroRix.WebApplication
 
         protected void GridViewEvaluarAlumno_SelectedIndexChanged(object sender, EventArgs e)
         {            
+            if (!Helpers.HaySeleccion(GridViewEvaluarAlumno, notas)) return;
             var nota = notas.Where(n => n.IdNota.CompareTo(new Guid((string)GridViewEvaluarAlumno.SelectedValue)) == 0).First();
 
             // Cargar los datos de las notas en los componentes de texto
@@ -183,6 +203,11 @@ namespace WelroRix.WebApplication
                 Alumno = serviceWelroRix.ObtenerUsuarioPorId(dAlumnosNotas.SelectedValue),
                 Curso = serviceWelroRix.ObtenerCurso(new Guid(dNombreCurso.SelectedValue))
             };
+        }
+
+        protected void Page_Unload(object sender, EventArgs e)
+        {
+            Helpers.CerrarCliente(serviceWelroRix);
         }
     }
 }

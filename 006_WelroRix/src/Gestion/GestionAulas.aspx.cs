@@ -15,7 +15,8 @@ namespace WelroRix.WebApplication
         private ServicioWelroRixClient serviceWelroRix = new ServicioWelroRixClient();
         private DataTable table = new DataTable();
 
-        private static List<Aula> aulas;
+        // La última búsqueda, en la sesión de quien la hizo
+        private List<Aula> aulas { get { return Session["aulas"] as List<Aula>; } set { Session["aulas"] = value; } }
 
         protected void Page_Load(object sender, EventArgs e)
         {
@@ -39,10 +40,15 @@ namespace WelroRix.WebApplication
             {
                 Helpers.ShowMessage(ex.Reason.ToString());
             }
+            catch (FormatException ex)
+            {
+                Helpers.ShowMessage("Datos no válidos - " + ex.Message);
+            }
         }
         //Modificamos Aula
         protected void btnModificarAula_Click(object sender, EventArgs e)
         {
+            if (!Helpers.HaySeleccion(GridViewGestionAulas, aulas)) return;
             try
             {
                 Aula aula = CrearAula();
@@ -54,10 +60,15 @@ namespace WelroRix.WebApplication
             {
                 Helpers.ShowMessage(ex.Reason.ToString());
             }
+            catch (FormatException ex)
+            {
+                Helpers.ShowMessage("Datos no válidos - " + ex.Message);
+            }
         }
         //Eliminamos Aula
         protected void btnEliminarAula_Click(object sender, EventArgs e)
         {
+            if (!Helpers.HaySeleccion(GridViewGestionAulas, aulas)) return;
             try
             {
                 serviceWelroRix.EliminarAula(new Guid((string)GridViewGestionAulas.SelectedValue));
@@ -72,6 +83,7 @@ namespace WelroRix.WebApplication
 
         protected void GridViewGestionAulas_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (!Helpers.HaySeleccion(GridViewGestionAulas, aulas)) return;
             Aula aula = aulas.Where(a => a.IdAula.CompareTo(new Guid((string)GridViewGestionAulas.SelectedValue)) == 0).First();
             txtNombreAula.Text = aula.Nombre;
             txtCapacidadAula.Text = aula.Capacidad.ToString();
@@ -80,9 +92,17 @@ namespace WelroRix.WebApplication
         //Buscar Aula
         protected void btnBuscarAulas_Click(object sender, EventArgs e)
         {
-            int capacidad = txtBuscarCapacidadAula.Text != string.Empty ? Int32.Parse(txtBuscarCapacidadAula.Text) : 0;
+            try
+            {
+                int capacidad = txtBuscarCapacidadAula.Text != string.Empty ? Int32.Parse(txtBuscarCapacidadAula.Text) : 0;
 
-            aulas = serviceWelroRix.ObtenerAulas(txtBuscarNombreAula.Text, capacidad, txtBuscarLocalizacionAula.Text);
+                aulas = serviceWelroRix.ObtenerAulas(txtBuscarNombreAula.Text, capacidad, txtBuscarLocalizacionAula.Text);
+            }
+            catch (FormatException ex)
+            {
+                Helpers.ShowMessage("Datos no válidos - " + ex.Message);
+                return;
+            }
 
             table.Clear();
             foreach (var aula in aulas)
@@ -109,6 +129,11 @@ namespace WelroRix.WebApplication
                 Capacidad = Int32.Parse(txtCapacidadAula.Text),
                 Localizacion = txtLocalizacionAula.Text
             };
+        }
+
+        protected void Page_Unload(object sender, EventArgs e)
+        {
+            Helpers.CerrarCliente(serviceWelroRix);
         }
     }
 }

@@ -15,7 +15,8 @@ namespace WelroRix.WebApplication
         private ServicioWelroRixClient serviceWelroRix = new ServicioWelroRixClient();
         private DataTable table = new DataTable();
 
-        private static List<Persona> usuarios;
+        // La última búsqueda, en la sesión de quien la hizo
+        private List<Persona> usuarios { get { return Session["usuarios"] as List<Persona>; } set { Session["usuarios"] = value; } }
 
         protected void Page_Load(object sender, EventArgs e)
         {
@@ -50,10 +51,15 @@ namespace WelroRix.WebApplication
             {
                 Helpers.ShowMessage(ex.Reason.ToString());
             }
+            catch (FormatException ex)
+            {
+                Helpers.ShowMessage("Datos no válidos - " + ex.Message);
+            }
         }
         //Modificamos Usuario
         protected void btnModificarUsuario_Click(object sender, EventArgs e)
         {
+            if (!Helpers.HaySeleccion(GridViewGestionUsuarios, usuarios)) return;
             try
             {
                 Persona persona = CrearPersona();
@@ -65,10 +71,15 @@ namespace WelroRix.WebApplication
             {
                 Helpers.ShowMessage(ex.Reason.ToString());
             }
+            catch (FormatException ex)
+            {
+                Helpers.ShowMessage("Datos no válidos - " + ex.Message);
+            }
         }
         //Eliminamos Usuario
         protected void btnEliminarUsuario_Click(object sender, EventArgs e)
         {
+            if (!Helpers.HaySeleccion(GridViewGestionUsuarios, usuarios)) return;
             try
             {
                 serviceWelroRix.EliminarUsuario((string)GridViewGestionUsuarios.SelectedValue);
@@ -83,6 +94,7 @@ namespace WelroRix.WebApplication
 
         protected void GridViewGestionUsuarios_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (!Helpers.HaySeleccion(GridViewGestionUsuarios, usuarios)) return;
             Persona persona = usuarios.Where(p => p.NIF == (string)GridViewGestionUsuarios.SelectedValue).First();
             txtNIF.Text = persona.NIF;
             txtNombre.Text = persona.Nombre;
@@ -155,6 +167,11 @@ namespace WelroRix.WebApplication
                 EstudiosPrevios = tipo == TipoUsuario.Alumno ? txtEstudiosPrevios.Text : null,
                 Titulacion = tipo == TipoUsuario.Profesor ? txtTitulacion.Text : null
             };
+        }
+
+        protected void Page_Unload(object sender, EventArgs e)
+        {
+            Helpers.CerrarCliente(serviceWelroRix);
         }
     }
 }

@@ -14,7 +14,8 @@ namespace WelroRix.WebApplication
     {
         ServicioWelroRixClient serviceWelroRix = new ServicioWelroRixClient();
         DataTable table = new DataTable();
-        static List<Matricula> matriculas;
+        // La última búsqueda, en la sesión de quien la hizo
+        List<Matricula> matriculas { get { return Session["matriculas"] as List<Matricula>; } set { Session["matriculas"] = value; } }
 
         protected void Page_Load(object sender, EventArgs e)
         {
@@ -55,6 +56,7 @@ namespace WelroRix.WebApplication
 
         protected void btnModificarMatricula_Click(object sender, EventArgs e)
         {
+            if (!Helpers.HaySeleccion(GridViewGestionMatriculas, matriculas)) return;
             try
             {
                 var matricula = CrearMatricula();
@@ -69,6 +71,7 @@ namespace WelroRix.WebApplication
 
         protected void btnEliminarMatricula_Click(object sender, EventArgs e)
         {
+            if (!Helpers.HaySeleccion(GridViewGestionMatriculas, matriculas)) return;
             try
             {
                 serviceWelroRix.EliminarMatricula(matriculas.Where(m => m.IdMatricula.CompareTo(new Guid((String)GridViewGestionMatriculas.SelectedValue)) == 0).First().IdMatricula);
@@ -83,6 +86,7 @@ namespace WelroRix.WebApplication
 
         protected void GridViewGestionMatriculas_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (!Helpers.HaySeleccion(GridViewGestionMatriculas, matriculas)) return;
             ClearFields();
 
             var matricula = matriculas.Where(m => m.IdMatricula.CompareTo(new Guid((String)GridViewGestionMatriculas.SelectedValue)) == 0).First();
@@ -134,6 +138,11 @@ namespace WelroRix.WebApplication
                     matricula.Cursos.Add(serviceWelroRix.ObtenerCurso(new Guid(item.Value)));
             }
             return matricula;
+        }
+
+        protected void Page_Unload(object sender, EventArgs e)
+        {
+            Helpers.CerrarCliente(serviceWelroRix);
         }
     }
 }

@@ -15,7 +15,8 @@ namespace WelroRix.WebApplication
         private ServicioWelroRixClient serviceWelroRix = new ServicioWelroRixClient();
         private DataTable table = new DataTable();
 
-        private static System.Collections.Generic.List<Horario> horarios;
+        // La última búsqueda, en la sesión de quien la hizo
+        private System.Collections.Generic.List<Horario> horarios { get { return Session["horarios"] as List<Horario>; } set { Session["horarios"] = value; } }
         
        
         protected void Page_Load(object sender, EventArgs e)
@@ -50,10 +51,15 @@ namespace WelroRix.WebApplication
             {
                 Helpers.ShowMessage(nadEx.Reason.ToString());
             }
+            catch (FormatException nadEx)
+            {
+                Helpers.ShowMessage("Datos no válidos - " + nadEx.Message);
+            }
         }
         //Modificamos Horario
         protected void btnModificarHorario_Click(object sender, EventArgs e)
         {
+            if (!Helpers.HaySeleccion(GridViewGestionHorarios, horarios)) return;
             try
             {
                 Horario horario = CrearHorario();
@@ -64,10 +70,15 @@ namespace WelroRix.WebApplication
             {
                 Helpers.ShowMessage(nadEx.Reason.ToString());
             }
+            catch (FormatException nadEx)
+            {
+                Helpers.ShowMessage("Datos no válidos - " + nadEx.Message);
+            }
         }
         //Eliminamos Horario
         protected void btnEliminarHorario_Click(object sender, EventArgs e)
         {
+            if (!Helpers.HaySeleccion(GridViewGestionHorarios, horarios)) return;
             
             try
             {
@@ -83,6 +94,7 @@ namespace WelroRix.WebApplication
         }
         protected void GridViewGestionHorarios_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (!Helpers.HaySeleccion(GridViewGestionHorarios, horarios)) return;
            
 
             Horario horario = horarios.Where(h => h.IdHorario.CompareTo(new Guid((string)GridViewGestionHorarios.SelectedValue)) == 0).First();
@@ -99,9 +111,17 @@ namespace WelroRix.WebApplication
         //Buscar Horario
         protected void btnBuscarHoraios_Click(object sender, EventArgs e)
         {
-            TimeSpan horaInicio= txtBuscarInicioHorario.Text != string.Empty ? TimeSpan.Parse(txtBuscarInicioHorario.Text) : new TimeSpan();
+            try
+            {
+                TimeSpan horaInicio= txtBuscarInicioHorario.Text != string.Empty ? TimeSpan.Parse(txtBuscarInicioHorario.Text) : new TimeSpan();
 
-            horarios = serviceWelroRix.ObtenerHorarios(horaInicio, TxtBuscarDiaSemanaHorario.Text);
+                horarios = serviceWelroRix.ObtenerHorarios(horaInicio, TxtBuscarDiaSemanaHorario.Text);
+            }
+            catch (FormatException nadEx)
+            {
+                Helpers.ShowMessage("Datos no válidos - " + nadEx.Message);
+                return;
+            }
 
             table.Clear();
             foreach (var horario in horarios)
@@ -130,6 +150,11 @@ namespace WelroRix.WebApplication
                 Aula = serviceWelroRix.ObtenerTodasAulas().First(x => x.Nombre == dlistAulas.SelectedValue)
             };
             
+        }
+
+        protected void Page_Unload(object sender, EventArgs e)
+        {
+            Helpers.CerrarCliente(serviceWelroRix);
         }
 
 

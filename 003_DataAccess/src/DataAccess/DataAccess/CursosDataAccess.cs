@@ -27,11 +27,11 @@ namespace WelroRix.DataAccess
         {
             List<Curso> _ListaCursos = new List<Curso>();
             string consulta = String.Empty;
-            consulta = "SELECT * FROM Curso WHERE Nombre LIKE @nombre OR InicioCurso LIKE @inicio OR Plazas = @plazas";
+            consulta = "SELECT * FROM Curso WHERE Nombre LIKE @nombre OR InicioCurso = @inicio OR Plazas = @plazas";
 
             SqlCommand cmd = new SqlCommand(consulta, conn);
             cmd.Parameters.AddWithValue("@nombre", "%" + nombre + "%");
-            cmd.Parameters.AddWithValue("@inicio", "%" + inicio.ToString("dd/MM/yyyy") + "%");
+            cmd.Parameters.AddWithValue("@inicio", inicio.ToString("dd/MM/yyyy"));
             cmd.Parameters.AddWithValue("@plazas", plazas);
             SqlDataReader reader = cmd.ExecuteReader();
 

@@ -20,12 +20,12 @@ namespace WelroRix.DataAccess
         public List<Nota> Obtener(string alumno, Curso curso, DateTime fecha)
         {
             string consulta = "SELECT Nota.* FROM Nota INNER JOIN Persona ON (Nota.Alumno_NIF = Persona.NIF)" +
-                " WHERE Nota.Curso_IdCurso = @curso AND (Persona.Nombre LIKE @alumno OR Persona.NIF LIKE @alumno OR Nota.Fecha LIKE @fecha)";
+                " WHERE Nota.Curso_IdCurso = @curso AND (Persona.Nombre LIKE @alumno OR Persona.NIF LIKE @alumno OR Nota.Fecha = @fecha)";
 
             SqlCommand cmd = new SqlCommand(consulta, conn);
             cmd.Parameters.AddWithValue("@curso", curso.IdCurso);
             cmd.Parameters.AddWithValue("@alumno", "%" + alumno + "%");
-            cmd.Parameters.AddWithValue("@fecha", "%" + fecha.ToString("dd/MM/yyyy") + "%");
+            cmd.Parameters.AddWithValue("@fecha", fecha.ToString("dd/MM/yyyy"));
             return Leer(cmd);
         }
 

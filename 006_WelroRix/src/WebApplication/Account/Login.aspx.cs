@@ -13,6 +13,7 @@ namespace WelroRix.WebApplication.Account
         {
             ServicioWelroRixClient serviceWelroRix = new ServicioWelroRixClient();
             TipoCredenciales credenciales = serviceWelroRix.ValidarUsuario(this.txtNombre.Text, this.txtPassword.Text);
+            Helpers.CerrarCliente(serviceWelroRix);
             if (!credenciales.EsUsuarioValido)
             {
                 Helpers.ShowMessage("Usuario o password incorrecto");

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using WelroRix.DataAccess;
 using WelroRix.Entities;
 using System.ServiceModel;
+using System.Security.Cryptography;
 
 namespace WelroRix.WcfServices
 {
@@ -76,6 +77,9 @@ namespace WelroRix.WcfServices
             {
                 try
                 {
+                    Persona guardado = usuarioDA.ObtenerPorId(nif);
+                    if (guardado == null || usuario.Password != guardado.Password) //el password sin cambiar ya está cifrado
+                        usuario.Password = CifrarPassword(usuario.Password, null);
                     usuarioDA.Modificar(nif, usuario);
                 }
                 catch (Exception ex)
@@ -119,6 +123,7 @@ namespace WelroRix.WcfServices
             {
                 try
                 {
+                    usuario.Password = CifrarPassword(usuario.Password, null);
                     usuarioDA.AnadirUsuario(usuario);
                 }
                 catch (Exception ex)
@@ -146,7 +151,7 @@ namespace WelroRix.WcfServices
             if (ListaUsuarios.Count == 1) //Sólo hay un usuario con este login->correcto
             {
                 Persona persona = ListaUsuarios[0];
-                if (persona.Password == Password)
+                if (CifrarPassword(Password, persona.Password) == persona.Password)
                 {
                     credenciales.NIF = persona.NIF;
                     credenciales.Login = persona.Login;
@@ -179,9 +184,9 @@ namespace WelroRix.WcfServices
             try
             {
                 _persona = usuarioDA.ObtenerPorId(nombreUsuario);
-                if (_persona.Password == oldPassword)
+                if (CifrarPassword(oldPassword, _persona.Password) == _persona.Password)
                 {
-                    usuarioDA.CambiarPassword(_persona, Password);
+                    usuarioDA.CambiarPassword(_persona, CifrarPassword(Password, null));
                     cambiado = true;
                 }
             }
@@ -190,6 +195,19 @@ namespace WelroRix.WcfServices
                 if (usuarioDA != null) usuarioDA.Dispose();
             }
             return cambiado;
+        }
+
+        // El password se guarda cifrado como "sal:hash" (PBKDF2), nunca en claro. Con el guardado se cifra con su sal,
+        // para compararlo; sin él, con una sal nueva.
+        private static string CifrarPassword(string password, string guardado)
+        {
+            byte[] sal = new byte[8];
+            if (guardado == null)
+                using (RandomNumberGenerator aleatorio = RandomNumberGenerator.Create()) aleatorio.GetBytes(sal);
+            else
+                sal = Convert.FromBase64String(guardado.Split(':')[0]);
+            using (Rfc2898DeriveBytes pbkdf2 = new Rfc2898DeriveBytes(password ?? String.Empty, sal, 10000))
+                return Convert.ToBase64String(sal) + ":" + Convert.ToBase64String(pbkdf2.GetBytes(20));
         }
         #endregion
 

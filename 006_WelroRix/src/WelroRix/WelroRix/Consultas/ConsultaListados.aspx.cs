@@ -14,9 +14,9 @@ namespace WelroRix.WebApplication.Consultas
         DataTable tablePersona = new DataTable();
         DataTable tableMatriculas = new DataTable();
         DataTable tableCursos = new DataTable();
-        static List<Persona> persona;
-        static List<Matricula> matriculas;
-        static List<Curso> cursos;
+        List<Persona> persona;
+        List<Matricula> matriculas;
+        List<Curso> cursos;
 
         protected void Page_Load(object sender, EventArgs e)
         {
@@ -127,5 +127,9 @@ namespace WelroRix.WebApplication.Consultas
             PanelListadosMatriculas.Visible = true;
         }
 
+        protected void Page_Unload(object sender, EventArgs e)
+        {
+            Helpers.CerrarCliente(welroRix);
+        }
     }
 }

@@ -13,7 +13,7 @@ namespace WelroRix.WebApplication.Consultas
     {
         ServicioWelroRixClient serviceWelroRix = new ServicioWelroRixClient();
         DataTable table = new DataTable();
-        static List<Nota> notas;
+        List<Nota> notas;
 
         protected void Page_Load(object sender, EventArgs e)
         {
@@ -44,6 +44,11 @@ namespace WelroRix.WebApplication.Consultas
 
             this.GridViewListadoNotasAlumno.DataSource = table;
             this.GridViewListadoNotasAlumno.DataBind();
+        }
+
+        protected void Page_Unload(object sender, EventArgs e)
+        {
+            Helpers.CerrarCliente(serviceWelroRix);
         }
     }
 }

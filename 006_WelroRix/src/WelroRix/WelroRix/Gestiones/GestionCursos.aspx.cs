@@ -14,7 +14,8 @@ namespace WelroRix.WebApplication
     {
         ServicioWelroRixClient serviceWelroRix = new ServicioWelroRixClient();
         DataTable table = new DataTable();
-        static List<Curso> cursos;
+        // La última búsqueda, en la sesión de quien la hizo
+        List<Curso> cursos { get { return Session["cursos"] as List<Curso>; } set { Session["cursos"] = value; } }
 
         protected void Page_Load(object sender, EventArgs e)
         {
@@ -49,6 +50,7 @@ namespace WelroRix.WebApplication
 
         protected void GridViewCursos_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (!Helpers.HaySeleccion(GridViewCursos, cursos)) return;
             var curso = cursos.Where(c => c.IdCurso.CompareTo(new Guid((String)GridViewCursos.SelectedValue)) == 0).First();
             txtNumPlazasCurso.Text = curso.Plaza.ToString();
             txtNombreCurso.Text = curso.Nombre;
@@ -59,10 +61,18 @@ namespace WelroRix.WebApplication
 
         protected void btnBuscar_Click(object sender, EventArgs e)
         {
-            DateTime fechaCurso = txtBuscarInicioCurso.Text != string.Empty ? DateTime.Parse(txtBuscarInicioCurso.Text) : DateTime.Now;
-            int numPlazasCurso = txtBuscarNumeroPlazasCurso.Text != string.Empty ? Int32.Parse(txtBuscarNumeroPlazasCurso.Text) : 0;
+            try
+            {
+                DateTime fechaCurso = txtBuscarInicioCurso.Text != string.Empty ? DateTime.Parse(txtBuscarInicioCurso.Text) : DateTime.Now;
+                int numPlazasCurso = txtBuscarNumeroPlazasCurso.Text != string.Empty ? Int32.Parse(txtBuscarNumeroPlazasCurso.Text) : 0;
 
-            cursos = serviceWelroRix.ObtenerCursos(txtBuscarNombreCurso.Text, fechaCurso, numPlazasCurso);
+                cursos = serviceWelroRix.ObtenerCursos(txtBuscarNombreCurso.Text, fechaCurso, numPlazasCurso);
+            }
+            catch (FormatException ex)
+            {
+                Helpers.ShowMessage("Datos no válidos - " + ex.Message);
+                return;
+            }
             table.Clear();
             foreach (var curso in cursos)
                 table.Rows.Add(curso.IdCurso, curso.Nombre, curso.Profesor.Nombre + " " + curso.Profesor.Apellidos, curso.Horario.Aula.Nombre,
@@ -86,10 +96,15 @@ namespace WelroRix.WebApplication
             {
                 Helpers.ShowMessage(ex.Reason.ToString());
             }
+            catch (FormatException ex)
+            {
+                Helpers.ShowMessage("Datos no válidos - " + ex.Message);
+            }
         }
 
         protected void btnModificarCurso_Click(object sender, EventArgs e)
         {
+            if (!Helpers.HaySeleccion(GridViewCursos, cursos)) return;
             try
             {
                 Curso curso = CrearCurso();
@@ -101,10 +116,15 @@ namespace WelroRix.WebApplication
             {
                 Helpers.ShowMessage(ex.Reason.ToString());
             }
+            catch (FormatException ex)
+            {
+                Helpers.ShowMessage("Datos no válidos - " + ex.Message);
+            }
         }
 
         protected void btnEliminarCurso_Click(object sender, EventArgs e)
         {
+            if (!Helpers.HaySeleccion(GridViewCursos, cursos)) return;
             try
             {
                 serviceWelroRix.EliminarCurso(cursos.Where(c => c.IdCurso.CompareTo(new Guid((String)GridViewCursos.SelectedValue)) == 0).First().IdCurso);
@@ -140,6 +160,11 @@ namespace WelroRix.WebApplication
                 Horario = serviceWelroRix.ObtenerHorarioPorId(new Guid(this.dListHorariosCurso.SelectedValue))
             };
             return curso;
+        }
+
+        protected void Page_Unload(object sender, EventArgs e)
+        {
+            Helpers.CerrarCliente(serviceWelroRix);
         }
     }
 }
