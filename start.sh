@@ -11,8 +11,8 @@ ROOT=$(pwd)
 RUN="$ROOT/.run"
 SITE_PORT=${WELRORIX_SITE_PORT:-8080}
 SERVICE_PORT=${WELRORIX_SERVICE_PORT:-8081}
-SERVICE_DIR="$ROOT/005_Cliente/src/Cliente/WelroRix/WelroRix.WcfServices"
-SITE_DIR="$ROOT/006_WelroRix/src"
+SERVICE_DIR="$ROOT/WelroRix.WcfServices"
+SITE_DIR="$ROOT/WelroRix.WebApplication"
 
 stop() {
     for pidfile in "$RUN"/*.pid; do
@@ -30,7 +30,7 @@ mkdir -p "$RUN" "$SERVICE_DIR/App_Data"
 dotnet build WelroRix.sln -nologo -v q
 
 DB="$SERVICE_DIR/App_Data/welrorix.db"
-[ -f "$DB" ] || sqlite3 "$DB" < 003_DataAccess/WelroRix.sql
+[ -f "$DB" ] || sqlite3 "$DB" < WelroRix.DataAccess/WelroRix.sql
 
 fastcgi() { # name, application folder, port
     fastcgi-mono-server4 /applications=/:"$2" /socket=tcp:127.0.0.1:$3 /logfile="$RUN/$1.log" > "$RUN/$1.out" 2>&1 &
