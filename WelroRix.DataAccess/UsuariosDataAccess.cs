@@ -134,9 +134,9 @@ namespace WelroRix.DataAccess
 
         public List<Persona> Obtener(string Login)
         {
-            var myCommando= new SqlCommand(consultaPersona + " WHERE Login=@Login", conn);
-            myCommando.Parameters.AddWithValue("@Login", Login ?? string.Empty);
-            return Leer(myCommando);
+            var cmd = new SqlCommand(consultaPersona + " WHERE Login=@Login", conn);
+            cmd.Parameters.AddWithValue("@Login", Login ?? string.Empty);
+            return Leer(cmd);
         }//ObtenerUsuario()
 
         public void AnadirUsuario(Persona persona)
@@ -174,16 +174,16 @@ namespace WelroRix.DataAccess
         private void Ejecutar(string consulta, string nif, Persona persona)
         {
             SqlCommand _comando = new SqlCommand(consulta, conn);
-            _comando.Parameters.AddWithValue("@nif", (object)nif ?? string.Empty);
-            _comando.Parameters.AddWithValue("@nombre", (object)persona.Nombre ?? string.Empty);
-            _comando.Parameters.AddWithValue("@apellidos", (object)persona.Apellidos ?? string.Empty);
-            _comando.Parameters.AddWithValue("@domicilio", (object)persona.Domicilio ?? string.Empty);
-            _comando.Parameters.AddWithValue("@poblacion", (object)persona.Poblacion ?? string.Empty);
-            _comando.Parameters.AddWithValue("@provincia", (object)persona.Provincia ?? string.Empty);
-            _comando.Parameters.AddWithValue("@telefono", (object)persona.Telefono ?? string.Empty);
+            _comando.Parameters.AddWithValue("@nif", nif ?? string.Empty);
+            _comando.Parameters.AddWithValue("@nombre", persona.Nombre ?? string.Empty);
+            _comando.Parameters.AddWithValue("@apellidos", persona.Apellidos ?? string.Empty);
+            _comando.Parameters.AddWithValue("@domicilio", persona.Domicilio ?? string.Empty);
+            _comando.Parameters.AddWithValue("@poblacion", persona.Poblacion ?? string.Empty);
+            _comando.Parameters.AddWithValue("@provincia", persona.Provincia ?? string.Empty);
+            _comando.Parameters.AddWithValue("@telefono", persona.Telefono ?? string.Empty);
             _comando.Parameters.AddWithValue("@email", (object)persona.Email ?? DBNull.Value);
-            _comando.Parameters.AddWithValue("@login", (object)persona.Login ?? string.Empty);
-            _comando.Parameters.AddWithValue("@password", (object)persona.Password ?? string.Empty);
+            _comando.Parameters.AddWithValue("@login", persona.Login ?? string.Empty);
+            _comando.Parameters.AddWithValue("@password", persona.Password ?? string.Empty);
             _comando.Parameters.AddWithValue("@inicio", persona.FechaInicio.ToString("dd/MM/yyyy"));
             _comando.Parameters.AddWithValue("@fin", persona.FechaFin == DateTime.MinValue ? (object)DBNull.Value : persona.FechaFin.ToString("dd/MM/yyyy"));
             _comando.Parameters.AddWithValue("@estudios", (object)persona.EstudiosPrevios ?? DBNull.Value);

@@ -59,11 +59,11 @@ namespace WelroRix.WcfServices
 
         [OperationContract]
         [FaultContract(typeof(WelroRixDataException))]
-        void ModificarMatricula(Guid d, Matricula matricula);
+        void ModificarMatricula(Guid id, Matricula matricula);
 
         [OperationContract]
         [FaultContract(typeof(WelroRixDataException))]
-        void EliminarMatricula(Guid d);
+        void EliminarMatricula(Guid id);
 
         [OperationContract]
         [FaultContract(typeof(WelroRixDataException))]

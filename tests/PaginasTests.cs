@@ -135,15 +135,15 @@ namespace WelroRix.Tests
             navegador.Enviar("btnGestHorariosAñadir", Campos("dlistAulas", datos.Aula.Nombre, "txthoraInicio", "16:00", "txthoraFin", "18:00", "txtDiaSemana", dia));
             Assert.Contains("Horario añadido correctamente", navegador.Html);
 
-            navegador.Enviar("btnBuscarHoraios", Campos("txtBuscarInicioHorario", "tarde"));
+            navegador.Enviar("btnBuscarHorarios", Campos("txtBuscarInicioHorario", "tarde"));
             Assert.Contains("Datos no válidos", navegador.Html);
-            navegador.Enviar("btnBuscarHoraios", Campos("txtBuscarInicioHorario", "", "TxtBuscarDiaSemanaHorario", dia));
+            navegador.Enviar("btnBuscarHorarios", Campos("txtBuscarInicioHorario", "", "TxtBuscarDiaSemanaHorario", dia));
             Seleccionar("GridViewGestionHorarios", dia);
             Assert.Equal("16:00:00", navegador.Valor("txthoraInicio"));
             navegador.Enviar("btnModificarHorario", Campos("txthoraInicio", "17:00"));
             Assert.Contains("Horario modificado correctamente", navegador.Html);
 
-            navegador.Enviar("btnBuscarHoraios", Campos("TxtBuscarDiaSemanaHorario", dia));
+            navegador.Enviar("btnBuscarHorarios", Campos("TxtBuscarDiaSemanaHorario", dia));
             Assert.Contains("17:00:00", navegador.Html);
             Assert.DoesNotContain("16:00:00", navegador.Html);
             Seleccionar("GridViewGestionHorarios", dia);
@@ -219,7 +219,7 @@ namespace WelroRix.Tests
             navegador.Enviar("dAlumnosNotas", Campos("dAlumnosNotas", datos.Alumno.NIF), "");
             string curso = navegador.Opcion("dNombreCurso", datos.Curso.Nombre);
             var nota = Campos("dAlumnosNotas", datos.Alumno.NIF, "dNombreCurso", curso, "txtNota", "6", "txtFecha", "02/12/2026", "txtEvaluacionFinal", "Aprobado");
-            navegador.Enviar("btnevallumnoAñadir", nota);
+            navegador.Enviar("btnEvaluarAlumnoAñadir", nota);
             Assert.Contains("Nota añadida correctamente", navegador.Html);
 
             var busqueda = Campos("txtBuscarAlumnoNota", datos.Alumno.Nombre, "dListCursoBusqueda", curso);
@@ -261,14 +261,14 @@ namespace WelroRix.Tests
         {
             navegador.Entrar("admin", "admin");
             navegador.Abrir("Consultas/ConsultaListados.aspx");
-            navegador.Enviar("btnConsularListados", Campos("Listados", "rdbAlumno"));
+            navegador.Enviar("btnConsultarListados", Campos("Listados", "rdbAlumno"));
             Assert.Contains(datos.Alumno.Email, navegador.Html);
             Assert.DoesNotContain(datos.Profesor.Email, navegador.Html);
 
-            navegador.Enviar("btnConsularListados", Campos("Listados", "rdbCurso"));
+            navegador.Enviar("btnConsultarListados", Campos("Listados", "rdbCurso"));
             Assert.Contains(datos.OtroCurso.Nombre, navegador.Html);
 
-            navegador.Enviar("btnConsularListados", Campos("Listados", "rdbMatricula"));
+            navegador.Enviar("btnConsultarListados", Campos("Listados", "rdbMatricula"));
             Assert.Contains(datos.Matricula.IdMatricula.ToString(), navegador.Html);
         }
     }

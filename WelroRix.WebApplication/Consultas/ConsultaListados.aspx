@@ -6,7 +6,7 @@
         <asp:RadioButton ID="rdbProfesor" runat="server" GroupName="Listados" Text="Profesores" AutoPostBack="true" OnCheckedChanged="rdbProfesor_CheckedChanged" />
         <asp:RadioButton ID="rdbCurso" runat="server" GroupName="Listados" Text="Cursos" AutoPostBack="true" OnCheckedChanged="rdbCurso_CheckedChanged" />
         <asp:RadioButton ID="rdbMatricula" runat="server" GroupName="Listados" Text="Matrículas" AutoPostBack="true" OnCheckedChanged="rdbMatricula_CheckedChanged" />
-        <asp:Button ID="btnConsularListados" runat="server" Text="Consultar" OnClick="btnConsularUsuarios_Click" />
+        <asp:Button ID="btnConsultarListados" runat="server" Text="Consultar" OnClick="btnConsultarListados_Click" />
     </asp:Panel>
     <asp:Panel ID="PanelPersonas" runat="server">
         <asp:GridView ID="GridViewListadosPersonas" runat="server" />
@@ -15,6 +15,6 @@
         <asp:GridView ID="GridViewListadosCursos" runat="server" />
     </asp:Panel>
     <asp:Panel ID="PanelListadosMatriculas" runat="server">
-        <asp:GridView ID="GridViewListadoMatriclas" runat="server" />
+        <asp:GridView ID="GridViewListadoMatriculas" runat="server" />
     </asp:Panel>
 </asp:Content>

@@ -14,7 +14,7 @@ namespace WelroRix.WebApplication.Consultas
         DataTable tablePersona = new DataTable();
         DataTable tableMatriculas = new DataTable();
         DataTable tableCursos = new DataTable();
-        List<Persona> persona;
+        List<Persona> personas;
         List<Matricula> matriculas;
         List<Curso> cursos;
 
@@ -36,20 +36,20 @@ namespace WelroRix.WebApplication.Consultas
 
             tableMatriculas.Columns.Add("id");
             tableMatriculas.Columns.Add("Alumno");
-            GridViewListadoMatriclas.DataKeyNames = new string[] { "id" };
+            GridViewListadoMatriculas.DataKeyNames = new string[] { "id" };
         }
 
 
 
-        protected void btnConsularUsuarios_Click(object sender, EventArgs e)
+        protected void btnConsultarListados_Click(object sender, EventArgs e)
         {
 
 
             if (rdbAlumno.Checked)
             {
-                persona = welroRix.ObtenerTodosUsuarios(TipoUsuario.Alumno);
+                personas = welroRix.ObtenerTodosUsuarios(TipoUsuario.Alumno);
                 tablePersona.Clear();
-                foreach (var item in persona)
+                foreach (var item in personas)
                     tablePersona.Rows.Add(item.Nombre, item.Apellidos, item.NIF, item.Email, item.Telefono);
                 GridViewListadosPersonas.DataSource = tablePersona;
                 GridViewListadosPersonas.DataBind();
@@ -60,9 +60,9 @@ namespace WelroRix.WebApplication.Consultas
             }
             if (rdbProfesor.Checked)
             {
-                persona = welroRix.ObtenerTodosUsuarios(TipoUsuario.Profesor);
+                personas = welroRix.ObtenerTodosUsuarios(TipoUsuario.Profesor);
                 tablePersona.Clear();
-                foreach (var item in persona)
+                foreach (var item in personas)
                     tablePersona.Rows.Add(item.Nombre, item.Apellidos, item.NIF, item.Email, item.Telefono);
                 GridViewListadosPersonas.DataSource = tablePersona;
                 GridViewListadosPersonas.DataBind();
@@ -89,13 +89,13 @@ namespace WelroRix.WebApplication.Consultas
                  tableMatriculas.Clear();
                  foreach (var item in matriculas)
                      tableMatriculas.Rows.Add(item.IdMatricula, item.Alumno.Nombre + " " + item.Alumno.Apellidos);
-                 GridViewListadoMatriclas.DataSource = tableMatriculas;
-                 GridViewListadoMatriclas.DataBind();
+                 GridViewListadoMatriculas.DataSource = tableMatriculas;
+                 GridViewListadoMatriculas.DataBind();
 
                  PanelPersonas.Visible = false;
                  PanelCursos.Visible = false;
                  PanelListadosMatriculas.Visible = true;
-            };
+            }
 
         }
 

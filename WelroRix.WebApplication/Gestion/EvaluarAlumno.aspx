@@ -16,7 +16,7 @@
         <p>Nota: <asp:TextBox ID="txtNota" runat="server" /></p>
         <p>Fecha: <asp:TextBox ID="txtFecha" runat="server" /></p>
         <p>Evaluación final: <asp:TextBox ID="txtEvaluacionFinal" runat="server" /></p>
-        <asp:Button ID="btnevallumnoAñadir" runat="server" Text="Añadir" OnClick="btnevallumnoAñadir_Click" />
+        <asp:Button ID="btnEvaluarAlumnoAñadir" runat="server" Text="Añadir" OnClick="btnEvaluarAlumnoAñadir_Click" />
         <asp:Button ID="btnModificarNota" runat="server" Text="Modificar" OnClick="btnModificarNota_Click" />
         <asp:Button ID="btnEliminarNota" runat="server" Text="Eliminar" OnClick="btnEliminarNota_Click" />
     </asp:Panel>

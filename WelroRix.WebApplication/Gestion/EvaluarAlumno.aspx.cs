@@ -97,7 +97,7 @@ namespace WelroRix.WebApplication
             }
         }
 
-        protected void btnevallumnoAñadir_Click(object sender, EventArgs e)
+        protected void btnEvaluarAlumnoAñadir_Click(object sender, EventArgs e)
         {
 
             try

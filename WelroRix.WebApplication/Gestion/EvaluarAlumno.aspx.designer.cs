@@ -28,7 +28,7 @@ namespace WelroRix.WebApplication
 
         protected global::System.Web.UI.WebControls.TextBox txtEvaluacionFinal;
 
-        protected global::System.Web.UI.WebControls.Button btnevallumnoAñadir;
+        protected global::System.Web.UI.WebControls.Button btnEvaluarAlumnoAñadir;
 
         protected global::System.Web.UI.WebControls.Button btnModificarNota;
 

@@ -4,7 +4,7 @@
     <asp:Panel ID="Panel2" runat="server">
         Hora de inicio: <asp:TextBox ID="txtBuscarInicioHorario" runat="server" />
         Día de la semana: <asp:TextBox ID="TxtBuscarDiaSemanaHorario" runat="server" />
-        <asp:Button ID="btnBuscarHoraios" runat="server" Text="Buscar" OnClick="btnBuscarHoraios_Click" />
+        <asp:Button ID="btnBuscarHorarios" runat="server" Text="Buscar" OnClick="btnBuscarHorarios_Click" />
     </asp:Panel>
     <asp:Panel ID="Panel1" runat="server">
         <asp:GridView ID="GridViewGestionHorarios" runat="server" AutoGenerateSelectButton="true" OnSelectedIndexChanged="GridViewGestionHorarios_SelectedIndexChanged" />

@@ -16,7 +16,7 @@ namespace WelroRix.WebApplication
         private DataTable table = new DataTable();
 
         // La última búsqueda, en la sesión de quien la hizo
-        private System.Collections.Generic.List<Horario> horarios { get { return Session["horarios"] as List<Horario>; } set { Session["horarios"] = value; } }
+        private List<Horario> horarios { get { return Session["horarios"] as List<Horario>; } set { Session["horarios"] = value; } }
         
        
         protected void Page_Load(object sender, EventArgs e)
@@ -47,13 +47,13 @@ namespace WelroRix.WebApplication
                 ClearFields();
                 Helpers.ShowMessage("Horario añadido correctamente!");
             }
-            catch (System.ServiceModel.FaultException<WelroRixDataException> nadEx)
+            catch (System.ServiceModel.FaultException<WelroRixDataException> ex)
             {
-                Helpers.ShowMessage(nadEx.Reason.ToString());
+                Helpers.ShowMessage(ex.Reason.ToString());
             }
-            catch (FormatException nadEx)
+            catch (FormatException ex)
             {
-                Helpers.ShowMessage("Datos no válidos - " + nadEx.Message);
+                Helpers.ShowMessage("Datos no válidos - " + ex.Message);
             }
         }
         //Modificamos Horario
@@ -66,13 +66,13 @@ namespace WelroRix.WebApplication
                 serviceWelroRix.ModificarHorario(new Guid((string)GridViewGestionHorarios.SelectedValue), horario);
                 Helpers.ShowMessage("Horario modificado correctamente!");
             }
-            catch (System.ServiceModel.FaultException<WelroRixDataException> nadEx)
+            catch (System.ServiceModel.FaultException<WelroRixDataException> ex)
             {
-                Helpers.ShowMessage(nadEx.Reason.ToString());
+                Helpers.ShowMessage(ex.Reason.ToString());
             }
-            catch (FormatException nadEx)
+            catch (FormatException ex)
             {
-                Helpers.ShowMessage("Datos no válidos - " + nadEx.Message);
+                Helpers.ShowMessage("Datos no válidos - " + ex.Message);
             }
         }
         //Eliminamos Horario
@@ -87,9 +87,9 @@ namespace WelroRix.WebApplication
                 ClearFields();
                 Helpers.ShowMessage("Horario eliminado correctamente!");
             }
-            catch (System.ServiceModel.FaultException<WelroRixDataException> nadEx)
+            catch (System.ServiceModel.FaultException<WelroRixDataException> ex)
             {
-                Helpers.ShowMessage(nadEx.Reason.ToString());
+                Helpers.ShowMessage(ex.Reason.ToString());
             }
         }
         protected void GridViewGestionHorarios_SelectedIndexChanged(object sender, EventArgs e)
@@ -101,7 +101,7 @@ namespace WelroRix.WebApplication
             txthoraInicio.Text = horario.HoraInicio.ToString();
             txthoraFin.Text = horario.HoraFin.ToString();
             txtDiaSemana.Text = horario.DiaSemana;
-            ListItem aulaItem = dlistAulas.Items.FindByText(horario.Aula.Nombre.ToString());
+            ListItem aulaItem = dlistAulas.Items.FindByText(horario.Aula.Nombre);
             if (aulaItem != null)
             {
                 dlistAulas.ClearSelection();
@@ -109,7 +109,7 @@ namespace WelroRix.WebApplication
             }
         }
         //Buscar Horario
-        protected void btnBuscarHoraios_Click(object sender, EventArgs e)
+        protected void btnBuscarHorarios_Click(object sender, EventArgs e)
         {
             try
             {
@@ -117,9 +117,9 @@ namespace WelroRix.WebApplication
 
                 horarios = serviceWelroRix.ObtenerHorarios(horaInicio, TxtBuscarDiaSemanaHorario.Text);
             }
-            catch (FormatException nadEx)
+            catch (FormatException ex)
             {
-                Helpers.ShowMessage("Datos no válidos - " + nadEx.Message);
+                Helpers.ShowMessage("Datos no válidos - " + ex.Message);
                 return;
             }
 

@@ -13,7 +13,7 @@ namespace WelroRix.WebApplication {
         
         protected global::System.Web.UI.WebControls.TextBox TxtBuscarDiaSemanaHorario;
         
-        protected global::System.Web.UI.WebControls.Button btnBuscarHoraios;
+        protected global::System.Web.UI.WebControls.Button btnBuscarHorarios;
         
         protected global::System.Web.UI.WebControls.Panel Panel3;
         

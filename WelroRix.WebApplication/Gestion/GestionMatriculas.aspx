@@ -3,7 +3,7 @@
     <h2>Gestión de matrículas</h2>
     <asp:Panel ID="Panel2" runat="server">
         Alumno: <asp:TextBox ID="txtBuscarAlumnoMatricula" runat="server" />
-        <asp:Button ID="btnBuscarMatriculas" runat="server" Text="Buscar" OnClick="txtBuscarMatriculas_Click" />
+        <asp:Button ID="btnBuscarMatriculas" runat="server" Text="Buscar" OnClick="btnBuscarMatriculas_Click" />
     </asp:Panel>
     <asp:Panel ID="Panel1" runat="server">
         <asp:GridView ID="GridViewGestionMatriculas" runat="server" AutoGenerateSelectButton="true" OnSelectedIndexChanged="GridViewGestionMatriculas_SelectedIndexChanged" />

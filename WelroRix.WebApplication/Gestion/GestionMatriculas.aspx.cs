@@ -103,7 +103,7 @@ namespace WelroRix.WebApplication
             }
         }
 
-        protected void txtBuscarMatriculas_Click(object sender, EventArgs e)
+        protected void btnBuscarMatriculas_Click(object sender, EventArgs e)
         {
             matriculas = serviceWelroRix.ObtenerMatriculas(txtBuscarAlumnoMatricula.Text);
             table.Clear();

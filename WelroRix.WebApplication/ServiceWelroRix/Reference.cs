@@ -118,11 +118,11 @@ namespace WelroRix.WebApplication.ServiceWelroRix {
         
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IServicioWelroRix/ModificarMatricula", ReplyAction="http://tempuri.org/IServicioWelroRix/ModificarMatriculaResponse")]
         [System.ServiceModel.FaultContractAttribute(typeof(WelroRix.WebApplication.ServiceWelroRix.WelroRixDataException), Action="http://tempuri.org/IServicioWelroRix/ModificarMatriculaWelroRixDataExceptionFault", Name="WelroRixDataException", Namespace="http://schemas.datacontract.org/2004/07/WelroRix.WcfServices")]
-        void ModificarMatricula(System.Guid d, Matricula matricula);
+        void ModificarMatricula(System.Guid id, Matricula matricula);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IServicioWelroRix/EliminarMatricula", ReplyAction="http://tempuri.org/IServicioWelroRix/EliminarMatriculaResponse")]
         [System.ServiceModel.FaultContractAttribute(typeof(WelroRix.WebApplication.ServiceWelroRix.WelroRixDataException), Action="http://tempuri.org/IServicioWelroRix/EliminarMatriculaWelroRixDataExceptionFault", Name="WelroRixDataException", Namespace="http://schemas.datacontract.org/2004/07/WelroRix.WcfServices")]
-        void EliminarMatricula(System.Guid d);
+        void EliminarMatricula(System.Guid id);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IServicioWelroRix/AnadirMatricula", ReplyAction="http://tempuri.org/IServicioWelroRix/AnadirMatriculaResponse")]
         [System.ServiceModel.FaultContractAttribute(typeof(WelroRix.WebApplication.ServiceWelroRix.WelroRixDataException), Action="http://tempuri.org/IServicioWelroRix/AnadirMatriculaWelroRixDataExceptionFau" +

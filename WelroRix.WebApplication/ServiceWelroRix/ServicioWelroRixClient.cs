@@ -121,12 +121,12 @@ namespace WelroRix.WebApplication.ServiceWelroRix {
             return base.Channel.ObtenerMatriculasPorNIF(alumno);
         }
         
-        public void ModificarMatricula(System.Guid d, Matricula matricula) {
-            base.Channel.ModificarMatricula(d, matricula);
+        public void ModificarMatricula(System.Guid id, Matricula matricula) {
+            base.Channel.ModificarMatricula(id, matricula);
         }
         
-        public void EliminarMatricula(System.Guid d) {
-            base.Channel.EliminarMatricula(d);
+        public void EliminarMatricula(System.Guid id) {
+            base.Channel.EliminarMatricula(id);
         }
         
         public void AnadirMatricula(Matricula matricula) {
