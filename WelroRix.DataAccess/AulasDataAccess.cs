@@ -67,8 +67,8 @@ namespace WelroRix.DataAccess
             SqlCommand _comando = new SqlCommand("UPDATE Aula SET Capacidad = @capacidad, Localizacion = @localizacion" +
                 ", Nombre = @nombre WHERE IdAula = @id", conn);
             _comando.Parameters.AddWithValue("@capacidad", aula.Capacidad);
-            _comando.Parameters.AddWithValue("@localizacion", (object)aula.Localizacion ?? string.Empty);
-            _comando.Parameters.AddWithValue("@nombre", (object)aula.Nombre ?? string.Empty);
+            _comando.Parameters.AddWithValue("@localizacion", aula.Localizacion ?? string.Empty);
+            _comando.Parameters.AddWithValue("@nombre", aula.Nombre ?? string.Empty);
             _comando.Parameters.AddWithValue("@id", id);
             _comando.ExecuteNonQuery();
         }

@@ -26,8 +26,7 @@ namespace WelroRix.DataAccess
         public List<Curso> Obtener(string nombre, DateTime inicio, int plazas)
         {
             List<Curso> _ListaCursos = new List<Curso>();
-            string consulta = String.Empty;
-            consulta = "SELECT * FROM Curso WHERE Nombre LIKE @nombre OR InicioCurso = @inicio OR Plazas = @plazas";
+            string consulta = "SELECT * FROM Curso WHERE Nombre LIKE @nombre OR InicioCurso = @inicio OR Plazas = @plazas";
 
             SqlCommand cmd = new SqlCommand(consulta, conn);
             cmd.Parameters.AddWithValue("@nombre", "%" + nombre + "%");
@@ -46,8 +45,7 @@ namespace WelroRix.DataAccess
         public Curso ObtenerPorId(Guid id)
         {
             List<Curso> _ListaCursos = new List<Curso>();
-            string consulta = String.Empty;
-            consulta = "SELECT * FROM Curso WHERE IdCurso = @id";
+            string consulta = "SELECT * FROM Curso WHERE IdCurso = @id";
 
             SqlCommand cmd = new SqlCommand(consulta, conn);
             cmd.Parameters.AddWithValue("@id", id);
@@ -88,8 +86,7 @@ namespace WelroRix.DataAccess
         public List<Curso> ObtenerTodos()
         {
             List<Curso> _ListaCursos = new List<Curso>();
-            string consulta = String.Empty;
-            consulta = "SELECT * FROM Curso";
+            string consulta = "SELECT * FROM Curso";
 
 
 
@@ -110,12 +107,12 @@ namespace WelroRix.DataAccess
                 ", FinCurso = @fin, Descripcion = @descripcion, Plazas = @plazas" +
                 ", Profesor_NIF = @profesor, Horario = @horario" + 
                 " WHERE IdCurso = @id", conn);
-            _comando.Parameters.AddWithValue("@nombre", (object)curso.Nombre ?? string.Empty);
+            _comando.Parameters.AddWithValue("@nombre", curso.Nombre ?? string.Empty);
             _comando.Parameters.AddWithValue("@inicio", curso.InicioCurso.ToString("dd/MM/yyyy"));
             _comando.Parameters.AddWithValue("@fin", curso.FinCurso.ToString("dd/MM/yyyy"));
-            _comando.Parameters.AddWithValue("@descripcion", (object)curso.Descripcion ?? string.Empty);
+            _comando.Parameters.AddWithValue("@descripcion", curso.Descripcion ?? string.Empty);
             _comando.Parameters.AddWithValue("@plazas", curso.Plaza);
-            _comando.Parameters.AddWithValue("@profesor", (object)curso.Profesor.NIF ?? string.Empty);
+            _comando.Parameters.AddWithValue("@profesor", curso.Profesor.NIF ?? string.Empty);
             _comando.Parameters.AddWithValue("@horario", curso.Horario.IdHorario);
             _comando.Parameters.AddWithValue("@id", id);
             _comando.ExecuteNonQuery();
@@ -138,7 +135,7 @@ namespace WelroRix.DataAccess
             _comando.Parameters.AddWithValue("@fin", curso.FinCurso.ToString("dd/MM/yyyy"));
             _comando.Parameters.AddWithValue("@descripcion", curso.Descripcion.Trim());
             _comando.Parameters.AddWithValue("@plazas", curso.Plaza);
-            _comando.Parameters.AddWithValue("@profesor", (object)curso.Profesor.NIF ?? string.Empty);
+            _comando.Parameters.AddWithValue("@profesor", curso.Profesor.NIF ?? string.Empty);
             _comando.Parameters.AddWithValue("@idCurso", curso.IdCurso);
             _comando.Parameters.AddWithValue("@horario", curso.Horario.IdHorario);
             _comando.ExecuteNonQuery();

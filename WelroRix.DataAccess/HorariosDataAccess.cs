@@ -20,8 +20,7 @@ namespace WelroRix.DataAccess
         public List<Horario> Obtener(TimeSpan horaInicio, string diaSemana)
         {
             List<Horario> _ListaHorarios = new List<Horario>();
-            string consulta = string.Empty;
-            consulta = "SELECT * FROM Horario WHERE HoraInicio = @horaInicio OR DiaSemana LIKE @diaSemana";
+            string consulta = "SELECT * FROM Horario WHERE HoraInicio = @horaInicio OR DiaSemana LIKE @diaSemana";
 
             SqlCommand cmd = new SqlCommand(consulta, conn);
             cmd.Parameters.AddWithValue("@horaInicio", horaInicio.ToString());
@@ -39,8 +38,7 @@ namespace WelroRix.DataAccess
         public Horario Obtener(Guid id)
         {
             List<Horario> _ListaHorarios = new List<Horario>();
-            string consulta = string.Empty;
-            consulta = "SELECT * FROM Horario WHERE IdHorario = @id";
+            string consulta = "SELECT * FROM Horario WHERE IdHorario = @id";
 
             SqlCommand cmd = new SqlCommand(consulta, conn);
             cmd.Parameters.AddWithValue("@id", id);
@@ -57,8 +55,7 @@ namespace WelroRix.DataAccess
         public List<Horario> ObtenerTodos()
         {
             List<Horario> _ListaHorarios = new List<Horario>();
-            string consulta = string.Empty;
-            consulta = "SELECT * FROM Horario";
+            string consulta = "SELECT * FROM Horario";
 
             SqlCommand cmd = new SqlCommand(consulta, conn);
             SqlDataReader reader = cmd.ExecuteReader();

@@ -96,7 +96,7 @@ namespace WelroRix.DataAccess
         public void Modificar(Guid id, Matricula matricula)
         {
             SqlCommand _comando = new SqlCommand("UPDATE Matricula SET Alumno_NIF = @alumno WHERE IdMatricula = @id", conn);
-            _comando.Parameters.AddWithValue("@alumno", (object)matricula.Alumno.NIF ?? string.Empty);
+            _comando.Parameters.AddWithValue("@alumno", matricula.Alumno.NIF ?? string.Empty);
             _comando.Parameters.AddWithValue("@id", id);
             _comando.ExecuteNonQuery();
 
@@ -116,7 +116,7 @@ namespace WelroRix.DataAccess
         {
             SqlCommand _comando = new SqlCommand("INSERT INTO Matricula VALUES (@idMatricula, @alumno)", conn);
             _comando.Parameters.AddWithValue("@idMatricula", matricula.IdMatricula);
-            _comando.Parameters.AddWithValue("@alumno", (object)matricula.Alumno.NIF ?? string.Empty);
+            _comando.Parameters.AddWithValue("@alumno", matricula.Alumno.NIF ?? string.Empty);
             _comando.ExecuteNonQuery();
 
             AnadirCursos(matricula.IdMatricula, matricula.Cursos);

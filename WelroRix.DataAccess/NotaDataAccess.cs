@@ -75,8 +75,8 @@ namespace WelroRix.DataAccess
                 ", Alumno_NIF = @alumno, Curso_IdCurso = @curso WHERE IdNota = @id", conn);
             _comando.Parameters.AddWithValue("@fecha", nota.Fecha.ToString("dd/MM/yyyy"));
             _comando.Parameters.AddWithValue("@nota", nota.NotaPuntuada);
-            _comando.Parameters.AddWithValue("@revision", (object)nota.Revision ?? string.Empty);
-            _comando.Parameters.AddWithValue("@alumno", (object)nota.Alumno.NIF ?? string.Empty);
+            _comando.Parameters.AddWithValue("@revision", nota.Revision ?? string.Empty);
+            _comando.Parameters.AddWithValue("@alumno", nota.Alumno.NIF ?? string.Empty);
             _comando.Parameters.AddWithValue("@curso", nota.Curso.IdCurso);
             _comando.Parameters.AddWithValue("@id", id);
             _comando.ExecuteNonQuery();
@@ -96,9 +96,9 @@ namespace WelroRix.DataAccess
             SqlCommand _comando = new SqlCommand(consulta, conn);
             _comando.Parameters.AddWithValue("@fecha", nota.Fecha.ToString("dd/MM/yyyy"));
             _comando.Parameters.AddWithValue("@nota", nota.NotaPuntuada);
-            _comando.Parameters.AddWithValue("@revision", (object)nota.Revision ?? string.Empty);
+            _comando.Parameters.AddWithValue("@revision", nota.Revision ?? string.Empty);
             _comando.Parameters.AddWithValue("@idNota", nota.IdNota);
-            _comando.Parameters.AddWithValue("@alumno", (object)nota.Alumno.NIF ?? string.Empty);
+            _comando.Parameters.AddWithValue("@alumno", nota.Alumno.NIF ?? string.Empty);
             _comando.Parameters.AddWithValue("@curso", nota.Curso.IdCurso);
             _comando.ExecuteNonQuery();
         }

@@ -85,7 +85,7 @@ namespace WelroRix.WcfServices
                 catch (Exception ex)
                 {
                     WelroRixDataException excepcion = new WelroRixDataException();
-                    excepcion.Reason = "Error al Modificar el usuario con id " + nif + " - " + ex.Message.ToString();
+                    excepcion.Reason = "Error al Modificar el usuario con id " + nif + " - " + ex.Message;
                     throw new FaultException<WelroRixDataException>(excepcion, excepcion.Reason);
                 }
             }
@@ -107,7 +107,7 @@ namespace WelroRix.WcfServices
                 catch (Exception ex)
                 {
                     WelroRixDataException excepcion = new WelroRixDataException();
-                    excepcion.Reason = "Error al Eliminar el usuario con id " + nif + " - " + ex.Message.ToString();
+                    excepcion.Reason = "Error al Eliminar el usuario con id " + nif + " - " + ex.Message;
                     throw new FaultException<WelroRixDataException>(excepcion, excepcion.Reason);
                 }
             }
@@ -129,7 +129,7 @@ namespace WelroRix.WcfServices
                 catch (Exception ex)
                 {
                     WelroRixDataException excepcion = new WelroRixDataException();
-                    excepcion.Reason = "Error al Añadir el usuario con id " + usuario.NIF + " - " + ex.Message.ToString();
+                    excepcion.Reason = "Error al Añadir el usuario con id " + usuario.NIF + " - " + ex.Message;
                     throw new FaultException<WelroRixDataException>(excepcion, excepcion.Reason);
                 }
             }
@@ -264,7 +264,7 @@ namespace WelroRix.WcfServices
                 catch (Exception ex)
                 {
                     WelroRixDataException excepcion = new WelroRixDataException();
-                    excepcion.Reason = "Error al Modificar el aula con id " + id.ToString() + " - " + ex.Message.ToString();
+                    excepcion.Reason = "Error al Modificar el aula con id " + id.ToString() + " - " + ex.Message;
                     throw new FaultException<WelroRixDataException>(excepcion, excepcion.Reason);
                 }
             }
@@ -286,7 +286,7 @@ namespace WelroRix.WcfServices
                 catch (Exception ex)
                 {
                     WelroRixDataException excepcion = new WelroRixDataException();
-                    excepcion.Reason = "Error al Eliminar el aula con id " + id.ToString() + " - " + ex.Message.ToString();
+                    excepcion.Reason = "Error al Eliminar el aula con id " + id.ToString() + " - " + ex.Message;
                     throw new FaultException<WelroRixDataException>(excepcion, excepcion.Reason);
                 }
             }
@@ -307,7 +307,7 @@ namespace WelroRix.WcfServices
                 catch (Exception ex)
                 {
                     WelroRixDataException excepcion = new WelroRixDataException();
-                    excepcion.Reason = "Error al Añadir el aula con id " + aula.IdAula.ToString() + " - " + ex.Message.ToString();
+                    excepcion.Reason = "Error al Añadir el aula con id " + aula.IdAula.ToString() + " - " + ex.Message;
                     throw new FaultException<WelroRixDataException>(excepcion, excepcion.Reason);
                 }
             }
@@ -368,7 +368,7 @@ namespace WelroRix.WcfServices
                 catch (Exception ex)
                 {
                     WelroRixDataException excepcion = new WelroRixDataException();
-                    excepcion.Reason = "Error al Modificar la Matricula con id " + id.ToString() + " - " + ex.Message.ToString();
+                    excepcion.Reason = "Error al Modificar la Matricula con id " + id.ToString() + " - " + ex.Message;
                     throw new FaultException<WelroRixDataException>(excepcion, excepcion.Reason);
                 }
             }
@@ -390,7 +390,7 @@ namespace WelroRix.WcfServices
                 catch (Exception ex)
                 {
                     WelroRixDataException excepcion = new WelroRixDataException();
-                    excepcion.Reason = "Error al Eliminar la matricula con id " + id.ToString() + " - " + ex.Message.ToString();
+                    excepcion.Reason = "Error al Eliminar la matricula con id " + id.ToString() + " - " + ex.Message;
                     throw new FaultException<WelroRixDataException>(excepcion, excepcion.Reason);
                 }
             }
@@ -411,7 +411,7 @@ namespace WelroRix.WcfServices
                 catch (Exception ex)
                 {
                     WelroRixDataException excepcion = new WelroRixDataException();
-                    excepcion.Reason = "Error al Añadir la matricula con id " + matricula.IdMatricula.ToString() + " - " + ex.Message.ToString();
+                    excepcion.Reason = "Error al Añadir la matricula con id " + matricula.IdMatricula.ToString() + " - " + ex.Message;
                     throw new FaultException<WelroRixDataException>(excepcion, excepcion.Reason);
                 }
             }
@@ -492,7 +492,7 @@ namespace WelroRix.WcfServices
                 catch (Exception ex)
                 {
                     WelroRixDataException excepcion = new WelroRixDataException();
-                    excepcion.Reason = "Error al Modificar el horario con id " + id.ToString() + " - " + ex.Message.ToString();
+                    excepcion.Reason = "Error al Modificar el horario con id " + id.ToString() + " - " + ex.Message;
                     throw new FaultException<WelroRixDataException>(excepcion, excepcion.Reason);
                 }
             }
@@ -514,7 +514,7 @@ namespace WelroRix.WcfServices
                 catch (Exception ex)
                 {
                     WelroRixDataException excepcion = new WelroRixDataException();
-                    excepcion.Reason = "Error al Eliminar el horario con id " + id.ToString() + " - " + ex.Message.ToString();
+                    excepcion.Reason = "Error al Eliminar el horario con id " + id.ToString() + " - " + ex.Message;
                     throw new FaultException<WelroRixDataException>(excepcion, excepcion.Reason);
                 }
             }
@@ -535,7 +535,7 @@ namespace WelroRix.WcfServices
                 catch (Exception ex)
                 {
                     WelroRixDataException excepcion = new WelroRixDataException();
-                    excepcion.Reason = "Error al Añadir el horario con id " + horario.IdHorario.ToString() + " - " + ex.Message.ToString();
+                    excepcion.Reason = "Error al Añadir el horario con id " + horario.IdHorario.ToString() + " - " + ex.Message;
                     throw new FaultException<WelroRixDataException>(excepcion, excepcion.Reason);
                 }
             }
@@ -577,7 +577,7 @@ namespace WelroRix.WcfServices
                 catch (Exception ex)
                 {
                     WelroRixDataException excepcion = new WelroRixDataException();
-                    excepcion.Reason = "Error al Modificar la nota con id " + id.ToString() + " - " + ex.Message.ToString();
+                    excepcion.Reason = "Error al Modificar la nota con id " + id.ToString() + " - " + ex.Message;
                     throw new FaultException<WelroRixDataException>(excepcion, excepcion.Reason);
                 }
             }
@@ -599,7 +599,7 @@ namespace WelroRix.WcfServices
                 catch (Exception ex)
                 {
                     WelroRixDataException excepcion = new WelroRixDataException();
-                    excepcion.Reason = "Error al Eliminar la nota con id " + id.ToString() + " - " + ex.Message.ToString();
+                    excepcion.Reason = "Error al Eliminar la nota con id " + id.ToString() + " - " + ex.Message;
                     throw new FaultException<WelroRixDataException>(excepcion, excepcion.Reason);
                 }
             }
@@ -620,7 +620,7 @@ namespace WelroRix.WcfServices
                 catch (Exception ex)
                 {
                     WelroRixDataException excepcion = new WelroRixDataException();
-                    excepcion.Reason = "Error al Añadir la nota con id " + nota.IdNota.ToString() + " - " + ex.Message.ToString();
+                    excepcion.Reason = "Error al Añadir la nota con id " + nota.IdNota.ToString() + " - " + ex.Message;
                     throw new FaultException<WelroRixDataException>(excepcion, excepcion.Reason);
                 }
             }
@@ -681,7 +681,7 @@ namespace WelroRix.WcfServices
                 catch (Exception ex)
                 {
                     WelroRixDataException excepcion = new WelroRixDataException();
-                    excepcion.Reason = "Error al Modificar el curso con id " + id.ToString() + " - " + ex.Message.ToString();
+                    excepcion.Reason = "Error al Modificar el curso con id " + id.ToString() + " - " + ex.Message;
                     throw new FaultException<WelroRixDataException>(excepcion, excepcion.Reason);
                 }
             }
@@ -703,7 +703,7 @@ namespace WelroRix.WcfServices
                 catch (Exception ex)
                 {
                     WelroRixDataException excepcion = new WelroRixDataException();
-                    excepcion.Reason = "Error al Eliminar el curso con id " + id.ToString() + " - " + ex.Message.ToString();
+                    excepcion.Reason = "Error al Eliminar el curso con id " + id.ToString() + " - " + ex.Message;
                     throw new FaultException<WelroRixDataException>(excepcion, excepcion.Reason);
                 }
             }
@@ -726,7 +726,7 @@ namespace WelroRix.WcfServices
                 catch (Exception ex)
                 {
                     WelroRixDataException excepcion = new WelroRixDataException();
-                    excepcion.Reason = "Error al Añadir el curso con id " + curso.IdCurso.ToString() + " - " + ex.Message.ToString();
+                    excepcion.Reason = "Error al Añadir el curso con id " + curso.IdCurso.ToString() + " - " + ex.Message;
                     throw new FaultException<WelroRixDataException>(excepcion, excepcion.Reason);
                 }
             }
