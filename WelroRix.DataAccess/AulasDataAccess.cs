@@ -87,8 +87,8 @@ namespace WelroRix.DataAccess
             SqlCommand _comando = new SqlCommand(consulta, conn);
             _comando.Parameters.AddWithValue("@idAula", aula.IdAula);
             _comando.Parameters.AddWithValue("@capacidad", aula.Capacidad);
-            _comando.Parameters.AddWithValue("@localizacion", aula.Localizacion.Trim());
-            _comando.Parameters.AddWithValue("@nombre", aula.Nombre.Trim());
+            _comando.Parameters.AddWithValue("@localizacion", (aula.Localizacion ?? string.Empty).Trim());
+            _comando.Parameters.AddWithValue("@nombre", (aula.Nombre ?? string.Empty).Trim());
             _comando.ExecuteNonQuery();
         }
 

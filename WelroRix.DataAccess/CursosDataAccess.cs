@@ -130,10 +130,10 @@ namespace WelroRix.DataAccess
             string consulta= "INSERT INTO Curso VALUES (@nombre, @inicio" +
                 ", @fin, @descripcion, @plazas, @profesor, @idCurso, @horario)";
             SqlCommand _comando = new SqlCommand(consulta, conn);
-            _comando.Parameters.AddWithValue("@nombre", curso.Nombre.Trim());
+            _comando.Parameters.AddWithValue("@nombre", (curso.Nombre ?? string.Empty).Trim());
             _comando.Parameters.AddWithValue("@inicio", curso.InicioCurso.ToString("dd/MM/yyyy"));
             _comando.Parameters.AddWithValue("@fin", curso.FinCurso.ToString("dd/MM/yyyy"));
-            _comando.Parameters.AddWithValue("@descripcion", curso.Descripcion.Trim());
+            _comando.Parameters.AddWithValue("@descripcion", (curso.Descripcion ?? string.Empty).Trim());
             _comando.Parameters.AddWithValue("@plazas", curso.Plaza);
             _comando.Parameters.AddWithValue("@profesor", curso.Profesor.NIF ?? string.Empty);
             _comando.Parameters.AddWithValue("@idCurso", curso.IdCurso);

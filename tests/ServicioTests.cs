@@ -152,6 +152,10 @@ namespace WelroRix.Tests
 
             servicio.EliminarAula(aula.IdAula);
             Assert.Equal("Biblioteca", Assert.Single(servicio.ObtenerTodasAulas()).Nombre);
+
+            aula.Localizacion = null;
+            servicio.AnadirAula(aula);
+            Assert.Equal("", servicio.ObtenerAulaPorId(aula.IdAula).Localizacion);
         }
 
         [Fact]
@@ -204,6 +208,10 @@ namespace WelroRix.Tests
 
             servicio.EliminarCurso(curso.IdCurso);
             Assert.Empty(servicio.ObtenerTodosCursos());
+
+            curso.Descripcion = null;
+            servicio.AnadirCurso(curso);
+            Assert.Equal("", servicio.ObtenerCurso(curso.IdCurso).Descripcion);
         }
 
         [Fact]
