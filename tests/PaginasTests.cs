@@ -86,12 +86,14 @@ namespace WelroRix.Tests
             Assert.Equal("Sotano", navegador.Valor("txtLocalizacionAula"));
             navegador.Enviar("btnModificarAula", Campos("txtCapacidadAula", "16"));
             Assert.Contains("Aula modificada correctamente", navegador.Html);
+            navegador.Enviar("btnEliminarAula");
+            Assert.Contains("Busque y seleccione", navegador.Html);
 
-            navegador.Enviar("btnBuscarAulas", Campos("txtBuscarNombreAula", nombre));
             Seleccionar("GridViewGestionAulas", nombre);
             Assert.Equal("16", navegador.Valor("txtCapacidadAula"));
             navegador.Enviar("btnEliminarAula");
             Assert.Contains("Aula eliminada correctamente", navegador.Html);
+            Assert.DoesNotContain("<td>" + nombre + "</td>", navegador.Html);
             Assert.DoesNotContain(datos.Servicio.ObtenerTodasAulas(), a => a.Nombre == nombre);
         }
 
@@ -118,11 +120,11 @@ namespace WelroRix.Tests
             Assert.Contains("Usuario modificado correctamente", navegador.Html);
             Assert.True(datos.Servicio.ValidarUsuario("zoe" + datos.Sufijo, "pz").EsUsuarioValido);
 
-            navegador.Enviar("btnBuscarUsuarios", busqueda);
             Seleccionar("GridViewGestionUsuarios", nif);
             Assert.Equal("Doctora", navegador.Valor("txtTitulacion"));
             navegador.Enviar("btnEliminarUsuario");
             Assert.Contains("Usuario eliminado correctamente", navegador.Html);
+            Assert.DoesNotContain("<td>" + nif + "</td>", navegador.Html);
             Assert.Null(datos.Servicio.ObtenerUsuarioPorId(nif));
         }
 
@@ -142,13 +144,13 @@ namespace WelroRix.Tests
             Assert.Equal("16:00:00", navegador.Valor("txthoraInicio"));
             navegador.Enviar("btnModificarHorario", Campos("txthoraInicio", "17:00"));
             Assert.Contains("Horario modificado correctamente", navegador.Html);
-
-            navegador.Enviar("btnBuscarHorarios", Campos("TxtBuscarDiaSemanaHorario", dia));
             Assert.Contains("17:00:00", navegador.Html);
             Assert.DoesNotContain("16:00:00", navegador.Html);
+
             Seleccionar("GridViewGestionHorarios", dia);
             navegador.Enviar("btnEliminarHorario");
             Assert.Contains("Horario eliminado correctamente", navegador.Html);
+            Assert.DoesNotContain("<td>" + dia + "</td>", navegador.Html);
             Assert.Empty(datos.Servicio.ObtenerHorarios(new TimeSpan(1, 2, 3), dia));
         }
 
@@ -160,9 +162,10 @@ namespace WelroRix.Tests
             navegador.Abrir("Gestion/GestionCursos.aspx");
             navegador.Enviar("btnGestCursosAñadir", Campos("txtNombreCurso", nombre, "txtInicioCurso", "01/10/2026", "txtFinCurso", "30/06/2027",
                 "txtNumPlazasCurso", "20", "txtDescripcionCurso", "Laboratorio", "dlistProfesores", datos.Profesor.NIF,
-                "dListHorariosCurso", datos.Horario.IdHorario.ToString()));
+                "dListHorariosCurso", datos.OtroHorario.IdHorario.ToString()));
             Assert.Contains("Curso añadido correctamente", navegador.Html);
 
+            navegador.Abrir("Gestion/GestionCursos.aspx");
             navegador.Enviar("btnBuscar", Campos("txtBuscarNombreCurso", nombre));
             Assert.Contains("01/10/2026", navegador.Html);
             var otroAdministrador = new Navegador();
@@ -173,12 +176,13 @@ namespace WelroRix.Tests
             Assert.Equal("20", navegador.Valor("txtNumPlazasCurso"));
             navegador.Enviar("btnModificarCurso", Campos("txtNumPlazasCurso", "35"));
             Assert.Contains("Curso modificado correctamente", navegador.Html);
+            Assert.Equal(datos.OtroHorario.IdHorario, datos.Servicio.ObtenerTodosCursos().First(c => c.Nombre == nombre).Horario.IdHorario);
 
-            navegador.Enviar("btnBuscar", Campos("txtBuscarNombreCurso", nombre));
             Seleccionar("GridViewCursos", nombre);
             Assert.Equal("35", navegador.Valor("txtNumPlazasCurso"));
             navegador.Enviar("btnEliminarCurso");
             Assert.Contains("Curso eliminado correctamente", navegador.Html);
+            Assert.DoesNotContain("<td>" + nombre + "</td>", navegador.Html);
             Assert.DoesNotContain(datos.Servicio.ObtenerTodosCursos(), c => c.Nombre == nombre);
         }
 
@@ -202,12 +206,13 @@ namespace WelroRix.Tests
             navegador.Enviar("btnModificarMatricula", campos);
             Assert.Contains("modificada correctamente", navegador.Html);
 
-            navegador.Enviar("btnBuscarMatriculas", Campos("txtBuscarAlumnoMatricula", alumno));
             Assert.Single(datos.Servicio.ObtenerMatriculas(alumno));
             Assert.Equal(2, datos.Servicio.ObtenerMatriculasPorNIF(datos.AlumnoSinMatricula.NIF).Cursos.Count);
             Seleccionar("GridViewGestionMatriculas", alumno);
+            Assert.True(navegador.Marcada(datos.OtroCurso.Nombre));
             navegador.Enviar("btnEliminarMatricula");
             Assert.Contains("elilminada correctamente", navegador.Html);
+            Assert.DoesNotContain("<td>" + alumno + " ", navegador.Html);
             Assert.Empty(datos.Servicio.ObtenerMatriculas(alumno));
         }
 
@@ -216,25 +221,25 @@ namespace WelroRix.Tests
         {
             navegador.Entrar(datos.Profesor.Login, "pw");
             navegador.Abrir("Gestion/EvaluarAlumno.aspx");
-            navegador.Enviar("dAlumnosNotas", Campos("dAlumnosNotas", datos.Alumno.NIF), "");
+            navegador.Enviar("dAlumnosNotas", Campos("dAlumnosNotas", datos.OtroAlumno.NIF), "");
             string curso = navegador.Opcion("dNombreCurso", datos.Curso.Nombre);
-            var nota = Campos("dAlumnosNotas", datos.Alumno.NIF, "dNombreCurso", curso, "txtNota", "6", "txtFecha", "02/12/2026", "txtEvaluacionFinal", "Aprobado");
+            var nota = Campos("dAlumnosNotas", datos.OtroAlumno.NIF, "dNombreCurso", curso, "txtNota", "6", "txtFecha", "02/12/2026", "txtEvaluacionFinal", "Aprobado");
             navegador.Enviar("btnEvaluarAlumnoAñadir", nota);
             Assert.Contains("Nota añadida correctamente", navegador.Html);
 
-            var busqueda = Campos("txtBuscarAlumnoNota", datos.Alumno.Nombre, "dListCursoBusqueda", curso);
+            var busqueda = Campos("txtBuscarAlumnoNota", datos.OtroAlumno.Nombre, "dListCursoBusqueda", curso);
             navegador.Enviar("btnBuscarNotas", busqueda);
             Seleccionar("GridViewEvaluarAlumno", "Aprobado");
             Assert.Equal("6", navegador.Valor("txtNota"));
-            nota["txtNota"] = "8";
-            navegador.Enviar("btnModificarNota", nota);
+            navegador.Enviar("btnModificarNota", Campos("txtNota", "8"));
             Assert.Contains("Nota modificada correctamente", navegador.Html);
+            Assert.Equal(datos.OtroAlumno.NIF, Assert.Single(datos.Servicio.ListadoNotas(datos.Curso.IdCurso)).Alumno.NIF);
 
-            navegador.Enviar("btnBuscarNotas", busqueda);
             Seleccionar("GridViewEvaluarAlumno", "Aprobado");
             Assert.Equal("8", navegador.Valor("txtNota"));
             navegador.Enviar("btnEliminarNota");
             Assert.Contains("Nota eliminada correctamente", navegador.Html);
+            Assert.DoesNotContain("Aprobado", navegador.Html);
             Assert.Empty(datos.Servicio.ListadoNotas(datos.Curso.IdCurso));
         }
 

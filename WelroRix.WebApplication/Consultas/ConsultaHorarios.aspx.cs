@@ -44,8 +44,17 @@ namespace WelroRix.WebApplication.Consultas
 
         protected void btnBuscarHorarios_Click(object sender, EventArgs e)
         {
-
-            var horario = serviceWelroRix.ListadoHorarios(new Guid(cmbCurso.SelectedValue));
+            Horario horario;
+            try
+            {
+                // Sin cursos no hay ninguno elegido
+                horario = serviceWelroRix.ListadoHorarios(new Guid(cmbCurso.SelectedValue));
+            }
+            catch (FormatException ex)
+            {
+                Helpers.ShowMessage("Datos no válidos - " + ex.Message);
+                return;
+            }
 
             table.Clear();
 

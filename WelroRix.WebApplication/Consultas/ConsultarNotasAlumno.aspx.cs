@@ -37,7 +37,16 @@ namespace WelroRix.WebApplication.Consultas
 
         protected void btnBuscar_Click(object sender, EventArgs e)
         {
-            notas = serviceWelroRix.ListadoNotas(new Guid(cmbCursos.SelectedValue));
+            try
+            {
+                // Sin cursos no hay ninguno elegido
+                notas = serviceWelroRix.ListadoNotas(new Guid(cmbCursos.SelectedValue));
+            }
+            catch (FormatException ex)
+            {
+                Helpers.ShowMessage("Datos no válidos - " + ex.Message);
+                return;
+            }
             table.Clear();
             foreach (var nota in notas)
                 table.Rows.Add(nota.IdNota, nota.Curso.Nombre, nota.NotaPuntuada, nota.Fecha, nota.Revision);

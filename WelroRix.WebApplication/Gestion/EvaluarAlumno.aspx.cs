@@ -67,6 +67,7 @@ namespace WelroRix.WebApplication
                 serviceWelroRix.EliminarNota(notas.Where(n => n.IdNota.CompareTo(new Guid((string)GridViewEvaluarAlumno.SelectedValue)) == 0).First().IdNota);
 
                 ClearFields();
+                btnBuscarNotas_Click(sender, e); // la lista vuelve a mostrar lo que hay
 
                 Helpers.ShowMessage("Nota eliminada correctamente!");
             }
@@ -84,6 +85,7 @@ namespace WelroRix.WebApplication
                 var nota = CrearNota();
 
                 serviceWelroRix.ModificarNota(new Guid((string)GridViewEvaluarAlumno.SelectedValue), nota);
+                btnBuscarNotas_Click(sender, e); // la lista vuelve a mostrar lo que hay
 
                 Helpers.ShowMessage("Nota modificada correctamente!");
             }
@@ -145,6 +147,7 @@ namespace WelroRix.WebApplication
 
             ClearFields();
 
+            GridViewEvaluarAlumno.SelectedIndex = -1; // una búsqueda nueva no trae fila seleccionada
             GridViewEvaluarAlumno.DataSource = table;
             GridViewEvaluarAlumno.DataBind();
         }
@@ -158,6 +161,10 @@ namespace WelroRix.WebApplication
             txtNota.Text = nota.NotaPuntuada.ToString();
             txtFecha.Text = nota.Fecha.ToString();
             txtEvaluacionFinal.Text = nota.Revision;
+            // y el alumno y el curso de la nota, que Modificar vuelve a guardar
+            dAlumnosNotas.SelectedValue = nota.Alumno.NIF;
+            dAlumnosNotas_SelectedIndexChanged(null, null);
+            dNombreCurso.SelectedValue = nota.Curso.IdCurso.ToString();
         }
 
         protected void dAlumnosNotas_SelectedIndexChanged(object sender, EventArgs e)

@@ -54,6 +54,7 @@ namespace WelroRix.WebApplication
                 Aula aula = CrearAula();
                 serviceWelroRix.ModificarAula(new Guid((string)GridViewGestionAulas.SelectedValue), aula);
                 ClearFields();
+                btnBuscarAulas_Click(sender, e); // la lista vuelve a mostrar lo que hay
                 Helpers.ShowMessage("Aula modificada correctamente!");
             }
             catch (FaultException<WelroRixDataException> ex)
@@ -73,6 +74,7 @@ namespace WelroRix.WebApplication
             {
                 serviceWelroRix.EliminarAula(new Guid((string)GridViewGestionAulas.SelectedValue));
                 ClearFields();
+                btnBuscarAulas_Click(sender, e); // la lista vuelve a mostrar lo que hay
                 Helpers.ShowMessage("Aula eliminada correctamente!");
             }
             catch (FaultException<WelroRixDataException> ex)
@@ -109,6 +111,7 @@ namespace WelroRix.WebApplication
                 table.Rows.Add(aula.IdAula, aula.Nombre, aula.Capacidad, aula.Localizacion);
 
             ClearFields();
+            GridViewGestionAulas.SelectedIndex = -1; // una búsqueda nueva no trae fila seleccionada
             GridViewGestionAulas.DataSource = table;
             GridViewGestionAulas.DataBind();
         }

@@ -57,6 +57,9 @@ namespace WelroRix.WebApplication
             txtInicioCurso.Text = curso.InicioCurso.ToString();
             txtFinCurso.Text = curso.FinCurso.ToString();
             txtDescripcionCurso.Text = curso.Descripcion;
+            // y su profesor y su horario, que Modificar vuelve a guardar
+            dlistProfesores.SelectedValue = curso.Profesor.NIF;
+            dListHorariosCurso.SelectedValue = curso.Horario.IdHorario.ToString();
         }
 
         protected void btnBuscar_Click(object sender, EventArgs e)
@@ -79,6 +82,7 @@ namespace WelroRix.WebApplication
                     curso.Horario.DiaSemana, curso.InicioCurso.ToShortDateString(), curso.FinCurso.ToShortDateString(), curso.Plaza);
 
             ClearFields();
+            this.GridViewCursos.SelectedIndex = -1; // una búsqueda nueva no trae fila seleccionada
             this.GridViewCursos.DataSource = table;
             this.GridViewCursos.DataBind();
         }
@@ -110,6 +114,7 @@ namespace WelroRix.WebApplication
                 Curso curso = CrearCurso();
                 serviceWelroRix.ModificarCurso(new Guid((String)GridViewCursos.SelectedValue), curso);
                 ClearFields();
+                btnBuscar_Click(sender, e); // la lista vuelve a mostrar lo que hay
                 Helpers.ShowMessage("Curso modificado correctamente!");
             }
             catch (FaultException<WelroRixDataException> ex)
@@ -129,6 +134,7 @@ namespace WelroRix.WebApplication
             {
                 serviceWelroRix.EliminarCurso(cursos.Where(c => c.IdCurso.CompareTo(new Guid((String)GridViewCursos.SelectedValue)) == 0).First().IdCurso);
                 ClearFields();
+                btnBuscar_Click(sender, e); // la lista vuelve a mostrar lo que hay
                 Helpers.ShowMessage("Curso eliminado correctamente!");
             }
             catch (FaultException<WelroRixDataException> ex)

@@ -64,6 +64,7 @@ namespace WelroRix.WebApplication
             {
                 Horario horario = CrearHorario();
                 serviceWelroRix.ModificarHorario(new Guid((string)GridViewGestionHorarios.SelectedValue), horario);
+                btnBuscarHorarios_Click(sender, e); // la lista vuelve a mostrar lo que hay
                 Helpers.ShowMessage("Horario modificado correctamente!");
             }
             catch (System.ServiceModel.FaultException<WelroRixDataException> ex)
@@ -85,6 +86,7 @@ namespace WelroRix.WebApplication
                 
                 serviceWelroRix.EliminarHorario(horarios.Where(h => h.IdHorario.CompareTo(new Guid((string)GridViewGestionHorarios.SelectedValue)) == 0).First().IdHorario);
                 ClearFields();
+                btnBuscarHorarios_Click(sender, e); // la lista vuelve a mostrar lo que hay
                 Helpers.ShowMessage("Horario eliminado correctamente!");
             }
             catch (System.ServiceModel.FaultException<WelroRixDataException> ex)
@@ -128,6 +130,7 @@ namespace WelroRix.WebApplication
                 table.Rows.Add(horario.IdHorario, horario.HoraInicio, horario.HoraFin, horario.DiaSemana, horario.Aula.Nombre);
 
             ClearFields();
+            GridViewGestionHorarios.SelectedIndex = -1; // una búsqueda nueva no trae fila seleccionada
             GridViewGestionHorarios.DataSource = table;
             GridViewGestionHorarios.DataBind();
         }

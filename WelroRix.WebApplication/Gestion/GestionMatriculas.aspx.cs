@@ -61,6 +61,7 @@ namespace WelroRix.WebApplication
             {
                 var matricula = CrearMatricula();
                 serviceWelroRix.ModificarMatricula(new Guid((String)GridViewGestionMatriculas.SelectedValue), matricula);
+                btnBuscarMatriculas_Click(sender, e); // la lista vuelve a mostrar lo que hay
                 Helpers.ShowMessage("Matrícula modificada correctamente!");
             }
             catch (FaultException<WelroRixDataException> ex)
@@ -76,6 +77,7 @@ namespace WelroRix.WebApplication
             {
                 serviceWelroRix.EliminarMatricula(matriculas.Where(m => m.IdMatricula.CompareTo(new Guid((String)GridViewGestionMatriculas.SelectedValue)) == 0).First().IdMatricula);
                 ClearFields();
+                btnBuscarMatriculas_Click(sender, e); // la lista vuelve a mostrar lo que hay
                 Helpers.ShowMessage("Matrícula elilminada correctamente!");
             }
             catch (FaultException<WelroRixDataException> ex)
@@ -112,6 +114,7 @@ namespace WelroRix.WebApplication
             
             ClearFields();
 
+            this.GridViewGestionMatriculas.SelectedIndex = -1; // una búsqueda nueva no trae fila seleccionada
             this.GridViewGestionMatriculas.DataSource = table;
             this.GridViewGestionMatriculas.DataBind();
         }

@@ -65,6 +65,7 @@ namespace WelroRix.WebApplication
                 Persona persona = CrearPersona();
                 serviceWelroRix.ModificarUsuario((string)GridViewGestionUsuarios.SelectedValue, persona);
                 ClearFields();
+                btnBuscarUsuarios_Click(sender, e); // la lista vuelve a mostrar lo que hay
                 Helpers.ShowMessage("Usuario modificado correctamente!");
             }
             catch (FaultException ex)
@@ -84,6 +85,7 @@ namespace WelroRix.WebApplication
             {
                 serviceWelroRix.EliminarUsuario((string)GridViewGestionUsuarios.SelectedValue);
                 ClearFields();
+                btnBuscarUsuarios_Click(sender, e); // la lista vuelve a mostrar lo que hay
                 Helpers.ShowMessage("Usuario eliminado correctamente!");
             }
             catch (FaultException ex)
@@ -124,6 +126,7 @@ namespace WelroRix.WebApplication
                 table.Rows.Add(persona.NIF, persona.Nombre, persona.Apellidos, persona.Login, persona.Email, persona.Telefono);
 
             ClearFields();
+            GridViewGestionUsuarios.SelectedIndex = -1; // una búsqueda nueva no trae fila seleccionada
             GridViewGestionUsuarios.DataSource = table;
             GridViewGestionUsuarios.DataBind();
         }
